@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
-using JsonFx.Json;
-using LOCALIZATION;
 
 public class Character_Manager : MonoBehaviour {
 

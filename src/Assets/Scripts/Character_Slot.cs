@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using JsonFx.Json;
-using LOCALIZATION;
 
 public class Character_Slot : MonoBehaviour {
 	

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 public partial class WayPoint_Top_Script : MonoBehaviour {
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 public partial class Boss_SkillTable_Script : MonoBehaviour {
-	public delegate void SkillEvent();
 	private void Boss20_Skill_4() {
 		if(Skill_Rate_Time < Time.timeSinceLevelLoad) {
 		Skill_Rate_Time = Time.timeSinceLevelLoad + Skill_Rate_Val;

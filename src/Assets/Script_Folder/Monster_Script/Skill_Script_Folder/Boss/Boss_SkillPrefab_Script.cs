@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using LitJson;
 using UnityEngine.UI;
 
 public enum _Skill_Target

@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+// The Unity player's part: registers the scenes, loads the first one, runs frames and takes a player's commands.
+public static class Game_Host {
+
+	public const string First_Scene = "KillBoss2_Main";
+
+	public static void Boot () {
+		PlayerPrefs.Path = Environment.GetEnvironmentVariable ("KILLBOSS2_PREFS") ?? "playerprefs.json";
+		Engine.Reset ();
+		Scenes.Register ();
+		Engine.Load (First_Scene);
+		Engine.Step ();
+	}
+
+	// One command a line; false once the game has ended.
+	public static bool Command (string line) {
+		string[] w = line.Trim ().Split (new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+		if (w.Length == 0) return true;
+		switch (w[0]) {
+		case "click":
+			Button b = Active_Buttons ().FirstOrDefault (x => x.name == string.Join (" ", w.Skip (1)));
+			if (b == null) Engine.Say ("No button " + string.Join (" ", w.Skip (1)));
+			else { b.onClick.Invoke (); Engine.Step (); }
+			break;
+		case "hold":
+			Input.Held = new Vector2 (w[1] == "left" ? Screen.width / 4f : Screen.width * 3 / 4f, Screen.height / 2f);
+			Engine.Run (Seconds (w, 2));
+			Input.Held = null;
+			Engine.Step ();
+			break;
+		case "key":
+			Input.Press (KeyCode.Escape);
+			Engine.Step ();
+			break;
+		case "wait":
+			Engine.Run (Seconds (w, 1));
+			break;
+		case "show":
+			Show ();
+			break;
+		case "quit":
+			Engine.Quit_Asked = true;
+			break;
+		default:
+			Engine.Say ("Commands: click NAME, hold left|right SECONDS, key escape, wait SECONDS, show, quit");
+			break;
+		}
+		if (!Engine.Quit_Asked) return true;
+		Engine.Quit ();
+		return false;
+	}
+
+	static float Seconds (string[] w, int i) {
+		float s;
+		return w.Length > i && float.TryParse (w[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out s) ? s : 1;
+	}
+
+	static IEnumerable<Button> Active_Buttons () {
+		return Engine.Scene_Objects ().Where (go => go.activeInHierarchy).Select (go => go.GetComponent<Button> ()).Where (x => x != null && x.enabled);
+	}
+
+	public static void Show () {
+		Engine.Say ("[" + Engine.Scene_Name + "]");
+		foreach (GameObject go in Engine.Scene_Objects ())
+			if (go.activeInHierarchy && go.GetComponent<Text> () != null && !string.IsNullOrEmpty (go.GetComponent<Text> ().text))
+				Engine.Say (go.name + ": " + go.GetComponent<Text> ().text.Replace ("\n", " / "));
+		Engine.Say ("Buttons: " + string.Join (", ", Active_Buttons ().Select (x => x.name)));
+	}
+
+	public static void Main () {
+		Boot ();
+		string line;
+		while ((line = Console.ReadLine ()) != null)
+			if (!Command (line)) return;
+		Engine.Quit ();
+	}
+}
