@@ -23,8 +23,13 @@ public static class Game_Host {
 		if (w.Length == 0) return true;
 		switch (w[0]) {
 		case "click":
-			Button b = Active_Buttons ().FirstOrDefault (x => x.name == string.Join (" ", w.Skip (1)));
-			if (b == null) Engine.Say ("No button " + string.Join (" ", w.Skip (1)));
+			// click NAME N: the N-th of the buttons so named (slots share a name)
+			int n = 1;
+			bool numbered = w.Length > 2 && int.TryParse (w[w.Length - 1], out n);
+			if (!numbered) n = 1;
+			string name = string.Join (" ", w.Skip (1).Take (w.Length - (numbered ? 2 : 1)));
+			Button b = Active_Buttons ().Where (x => x.name == name).Skip (n - 1).FirstOrDefault ();
+			if (b == null) Engine.Say ("No button " + name);
 			else { b.onClick.Invoke (); Engine.Step (); }
 			break;
 		case "hold":
@@ -47,7 +52,7 @@ public static class Game_Host {
 			Engine.Quit_Asked = true;
 			break;
 		default:
-			Engine.Say ("Commands: click NAME, hold left|right SECONDS, key escape, wait SECONDS, show, quit");
+			Engine.Say ("Commands: click NAME [N], hold left|right SECONDS, key escape, wait SECONDS, show, quit");
 			break;
 		}
 		if (!Engine.Quit_Asked) return true;

@@ -142,12 +142,13 @@ namespace UnityEngine {
 			Triggers ();
 			foreach (MonoBehaviour m in live)
 				if (m.started && m.enabled && m.gameObject.live_active && !m.destroyed) Send (m, "Update");
-			foreach (Invoke_Call i in Invokes.ToArray ()) {
-				if (i.owner.destroyed) { Invokes.Remove (i); continue; }
-				if (Time.time + 1e-4f < i.next || !Invokes.Contains (i)) continue;
-				if (i.rate > 0) i.next += i.rate; else Invokes.Remove (i);
-				Send (i.owner, i.method);
-			}
+			// a repeat faster than the frame is called as often as its time has come
+			foreach (Invoke_Call i in Invokes.ToArray ())
+				while (Invokes.Contains (i) && Time.time + 1e-4f >= i.next) {
+					if (i.owner.destroyed) { Invokes.Remove (i); break; }
+					if (i.rate > 0) i.next += i.rate; else Invokes.Remove (i);
+					Send (i.owner, i.method);
+				}
 			foreach (Coroutine c in Coroutines.ToArray ()) {
 				if (c.done || c.frame == Frame_Count || c.wait_until > Time.time + 1e-4f || (c.wait_for != null && !c.wait_for.done)) continue;
 				Resume (c);

@@ -43,7 +43,8 @@ namespace UnityEngine.UI {
 	public class MaskableGraphic : Graphic { }
 
 	public class Text : MaskableGraphic {
-		public string text = "";
+		string text_value = "";
+		public string text { get { return text_value; } set { text_value = value ?? ""; } }
 		public Font font;
 	}
 
