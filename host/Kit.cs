@@ -34,6 +34,11 @@ public static class Kit {
 		return b;
 	}
 
+	// Sets the script's public fields of these names, as the Inspector would ("Field", value pairs).
+	public static void Wire (Component script, params object[] pairs) {
+		for (int i = 0; i + 1 < pairs.Length; i += 2) script.GetType ().GetField ((string)pairs[i]).SetValue (script, pairs[i + 1]);
+	}
+
 	public static T Asset<T> (string name) where T : UnityEngine.Object, new () {
 		return new T { name = name };
 	}

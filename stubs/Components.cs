@@ -84,9 +84,8 @@ namespace UnityEngine {
 	}
 
 	public static class Input {
-		// Fed by the host: a held touch (null when none), a key pressed for one frame, the Horizontal axis.
+		// Fed by the host: a held touch (null when none), a key pressed for one frame. A phone has no axis to hold.
 		public static Vector2? Held;
-		public static float Horizontal;
 		static Vector2? held_before;
 		static Touch touch;
 		static HashSet<KeyCode> pressed = new HashSet<KeyCode> (), down = new HashSet<KeyCode> ();
@@ -104,7 +103,7 @@ namespace UnityEngine {
 		public static int touchCount { get; private set; }
 		public static Touch GetTouch (int index) { return touch; }
 		public static bool GetKeyDown (KeyCode key) { return down.Contains (key); }
-		public static float GetAxis (string axisName) { return axisName == "Horizontal" ? Horizontal : 0; }
+		public static float GetAxis (string axisName) { return 0; }
 	}
 
 	// Kept in a JSON file, as a phone keeps the game's save.

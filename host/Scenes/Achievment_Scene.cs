@@ -12,23 +12,10 @@ public static class Achievment_Scene {
 		GameObject list = Kit.Obj ("Achievment_List", root.transform);
 		Kit.Obj ("General", list.transform);
 
-		GameObject door = Kit.Obj ("Door_Obj", root.transform, false);
-		manager.Door_Obj = door;
-		manager.Door_Ani = Kit.Add<Animator> (door);
-		manager.Loading_Text = Kit.Text ("Loading_Text", door.transform);
-
+		ItemStore_Scene.Door (manager, root.transform, profile);
 		manager.Profile_Panel = profile;
 		manager.AchievmentPrefab = Main_Scene.Achievment_Row_Prefab ();
 		manager.Reward_Image = new Sprite[4];
 		Kit.Fill (manager, "Achiev_Mark", 4, "Achiev_Trophy", 2, "Gauge_Image", 3);
-
-		// back to the hub
-		Main_Scene_Button back = Kit.Add<Main_Scene_Button> (Kit.Obj ("Main_Scene_Button"));
-		back.Profile_Panel = profile;
-		back.Door_Obj = door;
-		back.Door_Ani = manager.Door_Ani;
-		back.Loading_Text = manager.Loading_Text;
-		Kit.Button ("Move_Main", back.transform, back, "Move_Main");
-		Kit.Fill (back);
 	}
 }

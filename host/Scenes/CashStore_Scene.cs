@@ -20,20 +20,9 @@ public static class CashStore_Scene {
 		Kit.Button ("Cash_Left_Button", root.transform, manager, "Cash_Left_Button");
 		Kit.Button ("Cash_Right_Button", root.transform, manager, "Cash_Right_Button");
 
-		Popup_Script popup = ItemStore_Scene.Popups (root.transform);
-		manager.Popup_Obj = popup.Popup_Panel;
-		manager.Purchase_Popup = popup.Purchase_Popup;
-		manager.Notice_Popup = popup.Notice_Popup;
-		manager.Purchase_Text = Kit.Text ("Purchase_Text", popup.Purchase_Popup.transform);
-		manager.Notice_Text = Kit.Text ("Notice_Text", popup.Notice_Popup.transform);
-
-		GameObject door = Kit.Obj ("Door_Obj", root.transform, false);
-		manager.Door_Obj = door;
-		manager.Door_Ani = Kit.Add<Animator> (door);
-		manager.Loading_Text = Kit.Text ("Loading_Text", door.transform);
+		ItemStore_Scene.Popups (manager, root.transform);
+		ItemStore_Scene.Door (manager, root.transform, profile);
 		Kit.Fill (manager);
-
-		ItemStore_Scene.Back_Button (profile, door, manager.Door_Ani, manager.Loading_Text);
 	}
 
 	// A slot: child(0) bonus text, child(1) amount text, child(2) the buy button with child(0) its price

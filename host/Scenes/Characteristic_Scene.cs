@@ -66,13 +66,8 @@ public static class Characteristic_Scene {
 		manager.Agility_Obj = Tree ("AGILITY", Agility, manager, profile);
 		manager.Luck_Obj = Tree ("LUCK", Luck, manager, profile);
 
-		// Door over the screen while the scene opens and leaves
-		manager.Door_Obj = Kit.Obj ("Door_Obj", canvas.transform);
-		manager.Door_Ani = Kit.Add<Animator> (manager.Door_Obj);
-		manager.Loading_Text = Kit.Text ("Loading_Text", manager.Door_Obj.transform);
-
-		// Back to the hub, through the same door
-		ItemStore_Scene.Back_Button (profile.GetComponent<Profile_Panel> (), manager.Door_Obj, manager.Door_Ani, manager.Loading_Text);
+		// Door over the screen while the scene opens and leaves, and the way back to the hub through it
+		ItemStore_Scene.Door (manager, canvas.transform, profile.GetComponent<Profile_Panel> (), true);
 
 		Kit.Fill (manager);
 	}

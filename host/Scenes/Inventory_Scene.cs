@@ -68,16 +68,8 @@ public static class Inventory_Scene {
 		detail.Sell_Button_Text = Kit.Text ("Sell_Button_Text", Kit.Button ("Sell_Button", d, inven, "Sell_Button_Popup").transform);
 
 		// Popups (Purchase_Popup's Buy_Button gets its action from the code), door with the loading tip, back button
-		Popup_Script popup = ItemStore_Scene.Popups (canvas);
-		inven.Popup_Obj = popup.Popup_Panel;
-		inven.Purchase_Popup = popup.Purchase_Popup;
-		inven.Notice_Popup = popup.Notice_Popup;
-		inven.Purchase_Text = Kit.Text ("Purchase_Text", popup.Purchase_Popup.transform);
-		inven.Notice_Text = Kit.Text ("Notice_Text", popup.Notice_Popup.transform);
-		inven.Door_Obj = Kit.Obj ("Door_Obj", canvas, false);
-		inven.Door_Ani = Kit.Add<Animator> (inven.Door_Obj);
-		inven.Loading_Text = Kit.Text ("Loading_Text", inven.Door_Obj.transform);
-		ItemStore_Scene.Back_Button (profile, inven.Door_Obj, inven.Door_Ani, inven.Loading_Text);
+		ItemStore_Scene.Popups (inven, canvas);
+		ItemStore_Scene.Door (inven, canvas, profile);
 
 		Kit.Fill (detail, "PhasicType", 5);
 		Kit.Fill (inven, "Slot_Element_Spirte", 4);

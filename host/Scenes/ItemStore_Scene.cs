@@ -26,20 +26,9 @@ public static class ItemStore_Scene {
 		manager.Item_Create_Prefab = Engine.Prefab ("Item_Create");
 		Kit.Add<Item_Create> (manager.Item_Create_Prefab);
 
-		Popup_Script popup = Popups (root.transform);
-		manager.Popup_Obj = popup.Popup_Panel;
-		manager.Purchase_Popup = popup.Purchase_Popup;
-		manager.Notice_Popup = popup.Notice_Popup;
-		manager.Purchase_Text = Kit.Text ("Purchase_Text", popup.Purchase_Popup.transform);
-		manager.Notice_Text = Kit.Text ("Notice_Text", popup.Notice_Popup.transform);
-
-		GameObject door = Kit.Obj ("Door_Obj", root.transform, false);
-		manager.Door_Obj = door;
-		manager.Door_Ani = Kit.Add<Animator> (door);
-		manager.Loading_Text = Kit.Text ("Loading_Text", door.transform);
+		Popups (manager, root.transform);
+		Door (manager, root.transform, profile);
 		Kit.Fill (manager);
-
-		Back_Button (profile, door, manager.Door_Ani, manager.Loading_Text);
 	}
 
 	// The card prefab: its Button selects the offer.
@@ -54,8 +43,9 @@ public static class ItemStore_Scene {
 		return card;
 	}
 
-	// Panel, purchase popup (its "Buy_Button" gets the purchase from code) and notice popup; every button closes them.
-	public static Popup_Script Popups (Transform parent) {
+	// Panel, purchase popup (its "Buy_Button" gets the purchase from code) and notice popup, each with its text;
+	// every button closes them. The manager's fields of these names show them.
+	public static Popup_Script Popups (Component manager, Transform parent) {
 		Popup_Script popup = Kit.Add<Popup_Script> (Kit.Obj ("Popup", parent));
 		popup.Popup_Panel = Kit.Obj ("Popup_Panel", popup.transform, false);
 		popup.Purchase_Popup = Kit.Obj ("Purchase_Popup", popup.transform, false);
@@ -63,17 +53,20 @@ public static class ItemStore_Scene {
 		Kit.Button ("Buy_Button", popup.Purchase_Popup.transform, popup, "Popup_panel_off");
 		Kit.Button ("Cancel_Button", popup.Purchase_Popup.transform, popup, "Popup_panel_off");
 		Kit.Button ("OK_Button", popup.Notice_Popup.transform, popup, "Popup_panel_off");
+		Kit.Wire (manager, "Popup_Obj", popup.Popup_Panel, "Purchase_Popup", popup.Purchase_Popup, "Notice_Popup", popup.Notice_Popup,
+			"Purchase_Text", Kit.Text ("Purchase_Text", popup.Purchase_Popup.transform), "Notice_Text", Kit.Text ("Notice_Text", popup.Notice_Popup.transform));
 		return popup;
 	}
 
-	// The back button to the hub, through the same door.
-	public static void Back_Button (Profile_Panel profile, GameObject door, Animator door_ani, Text loading) {
+	// The door a manager opens and leaves through, the loading tip on it, and the back button to the hub through it.
+	public static GameObject Door (Component manager, Transform parent, Profile_Panel profile, bool active = false) {
+		GameObject door = Kit.Obj ("Door_Obj", parent, active);
+		Kit.Wire (manager, "Door_Obj", door, "Door_Ani", Kit.Add<Animator> (door), "Loading_Text", Kit.Text ("Loading_Text", door.transform));
 		Main_Scene_Button back = Kit.Add<Main_Scene_Button> (Kit.Obj ("Main_Scene_Button"));
 		back.Profile_Panel = profile;
-		back.Door_Obj = door;
-		back.Door_Ani = door_ani;
-		back.Loading_Text = loading;
+		Kit.Wire (back, "Door_Obj", door, "Door_Ani", door.GetComponent<Animator> (), "Loading_Text", door.transform.FindChild ("Loading_Text").GetComponent<Text> ());
 		Kit.Button ("Move_Main", back.transform, back, "Move_Main");
 		Kit.Fill (back);
+		return door;
 	}
 }

@@ -35,12 +35,7 @@ public static class Reward_Part {
 		Kit.Add<Item_Create> (reward.Item_Create_Prefab);
 
 		// popups: Purchase_Popup's "Buy_Button" gets the extra pick from the code
-		Popup_Script popup = ItemStore_Scene.Popups (ui);
-		reward.Popup_Obj = popup.Popup_Panel;
-		reward.Purchase_Popup = popup.Purchase_Popup;
-		reward.Notice_Popup = popup.Notice_Popup;
-		reward.Purchase_Text = Kit.Text ("Purchase_Text", popup.Purchase_Popup.transform);
-		reward.Notice_Text = Kit.Text ("Notice_Text", popup.Notice_Popup.transform);
+		ItemStore_Scene.Popups (reward, ui);
 	}
 
 	// A card: its Button picks it; the item picture, the type and stat icons and the hammers show what it holds.
