@@ -5,12 +5,6 @@ using Xunit;
 // The battle scene (KillBoss2_Play_Stage0, the tutorial) played from the host's start.
 public class Battle_Tests {
 
-	// Each test is a new launch: the statics other tests' runs set (difficulty, ad buff) start unset.
-	public Battle_Tests () {
-		PlayManager.Stage_Level = null;
-		Main_UnityAds.UnityAds_Effect = false;
-	}
-
 	// From the start of the tutorial to its stop at tile 11, where the boss throws its three attacks.
 	static readonly string[] To_Boss_Attacks = { "wait 3.5", "hold right 4.5", "hold left 16" };
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text.Json;
 using UnityEngine;
 using Xunit;
@@ -16,6 +17,11 @@ public static class Play {
 		if (save != null) File.WriteAllText (path, JsonSerializer.Serialize (save));
 		System.Environment.SetEnvironmentVariable ("KILLBOSS2_PREFS", path);
 		Engine.Out = output = new StringWriter ();
+		// a new process: the game's static values (difficulty, ad buff, combo...) start from nothing
+		foreach (System.Type t in typeof (PlayManager).Assembly.GetTypes ())
+			foreach (FieldInfo f in t.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				if (!f.IsLiteral && !f.IsInitOnly && (f.FieldType.IsValueType || f.FieldType == typeof (string)))
+					f.SetValue (null, f.FieldType.IsValueType ? System.Activator.CreateInstance (f.FieldType) : null);
 		Game_Host.Boot ();
 	}
 
