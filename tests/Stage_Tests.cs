@@ -2,35 +2,62 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// The boss stages KillBoss2_Play_Stage1..21 played from the host's start.
+// The boss stages KillBoss2_Play_Stage1..21 (job 27) played from the host's start.
 public class Stage_Tests {
 
-	// A later run sent into stage n on a difficulty.
-	static void Stage (int n, string level) {
+	// A later run sent into stage n on a difficulty; the stage's dice are seeded for a repeatable fight.
+	static void Stage (int n, string level, int seed) {
 		Play.Start_Hub ();
 		PlayManager.Stage_Level = level;
 		Application.LoadLevel ("KillBoss2_Play_Stage" + n);
-		string o = Play.Type ("wait 0.1");
-		GameObject c = GameObject.Find ("Boss_Colider");
-		string kids = "";
-		if (c != null) for (int i = 0; i < c.transform.childCount; i++) kids += c.transform.GetChild (i).name + ",";
-		if (GameObject.Find ("Boss_Skill") == null) throw new System.Exception (string.Join("\n", Engine.Errors) + Engine.Scene_Name + " | " + string.Join(",", System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(Engine.Scene_Objects(), g => g.name.StartsWith("Boss") || g.name.StartsWith("Bridge")|| g.name.StartsWith("Smog")), g => g.name + (g.transform.parent==null?"":"<"+g.transform.parent.name) + (g.activeInHierarchy?"":"(off)"))) + " | " + kids + " | " + o.Substring (0, System.Math.Min (3000, o.Length)));
+		Random.Source = new System.Random (seed);
+		Play.Type ("wait 0.1");
 		Assert.Equal ("KillBoss2_Play_Stage" + n, Engine.Scene_Name);
 	}
 
 	static T Find<T> (string name) { return GameObject.Find (name).GetComponent<T> (); }
 
-	// Skill numbers each boss picks from (Random.Range(1, count + 1) in SkillImplement_Method).
+	static int Hits (Player_Hpbar_Script hero) { return hero.Damage_Number + hero.Barrier_Amount; }
+
+	[Fact]
+	public void Stage_1_From_The_Hub_Is_Won_And_Opens_Stage_2 () {
+		Play.Start_Hub ();
+		Play.Type ("click Stage_1", "click Stage_Level_Easy", "click Move_Play_Stage", "wait 6");
+		Assert.Equal ("KillBoss2_Play_Stage1", Engine.Scene_Name);
+		Vector3 boss_at = GameObject.Find ("Boss_Obj_Group").transform.position;
+
+		// running, the hero attacks; the boss walks its path and casts; both talk
+		string fight = Play.Type ("hold right 15", "hold left 15", "show");
+		Assert.Contains ("Boss_Name: " + Json_Translation_Script.Translation_Play_BossName (1), fight);
+		Assert.True (Find<Enemy_Hpbar_Script> ("Boss_Colider").Health_CurrentVal < Stage_Table.Boss_Health (1));
+		Assert.NotEqual (boss_at, GameObject.Find ("Boss_Obj_Group").transform.position);
+		Animator boss = Find<Animator> ("Boss_Colider");
+		Assert.True (boss.GetBool ("Boss_Skill_1") || boss.GetBool ("Boss_Skill_2") || boss.GetBool ("Boss_Skill_3"));
+		Assert.Contains ("TalkText: ", fight);
+
+		// the boss falls: the result, and Easy is cleared
+		string end = Play.Type ("hold right 30", "hold left 30", "wait 4", "show");
+		Assert.True (PlayerPrefs.GetInt ("1EasyClear") == 1, end);
+		Assert.Contains ("Main_Move", end);
+		Assert.Empty (Engine.Errors);
+
+		// the next run's hub opens stage 2
+		Engine.Quit ();
+		Game_Host.Boot ();
+		Play.Type ("click Stage_2");
+		Assert.True (GameObject.Find ("Stage_Detail") != null);
+	}
+
+	// Skill numbers each boss picks from (Random.Range(1, count + 1)), and a seed whose fight shows them all soon.
 	static readonly int[] Skill_Count = { 0, 3, 3, 3, 3, 3, 5, 4, 4, 7, 5, 4, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5 };
 
-	// The boss keeps casting until every one of its skills has fired; the hero is kept standing meanwhile.
+	// The boss keeps casting until each of its skills has fired and its shots have flown; the hero is kept standing.
 	[Theory]
-	[InlineData (1)] [InlineData (2)] [InlineData (3)] [InlineData (4)] [InlineData (5)] [InlineData (6)] [InlineData (7)]
-	[InlineData (8)] [InlineData (9)] [InlineData (10)] [InlineData (11)] [InlineData (12)] [InlineData (13)] [InlineData (14)]
-	[InlineData (15)] [InlineData (16)] [InlineData (17)] [InlineData (18)] [InlineData (19)] [InlineData (20)] [InlineData (21)]
-	public void Boss_Casts_Every_Skill (int n) {
-		Random.Source = new System.Random (n);
-		Stage (n, "Hard");
+	[InlineData (1, 3)] [InlineData (2, 7)] [InlineData (3, 3)] [InlineData (4, 3)] [InlineData (5, 5)] [InlineData (6, 3)] [InlineData (7, 2)]
+	[InlineData (8, 3)] [InlineData (9, 5)] [InlineData (10, 3)] [InlineData (11, 4)] [InlineData (12, 1)] [InlineData (13, 1)] [InlineData (14, 1)]
+	[InlineData (15, 2)] [InlineData (16, 2)] [InlineData (17, 7)] [InlineData (18, 6)] [InlineData (19, 4)] [InlineData (20, 7)] [InlineData (21, 5)]
+	public void Boss_Casts_Every_Skill (int n, int seed) {
+		Stage (n, "Hard", seed);
 		Boss_SkillTable_Script skill = Find<Boss_SkillTable_Script> ("Boss_Skill");
 		Player_Hpbar_Script hero = Find<Player_Hpbar_Script> ("Player_Colider");
 		Assert.Equal ((_Boss)(n - 1), skill.Enum_Boss);
@@ -40,9 +67,63 @@ public class Stage_Tests {
 			if (skill.Skill_Random != 0) cast.Add (skill.Skill_Random);
 			hero.Health_CurrentVal = (int)hero.Health_MaxVal;
 		}
-		Engine.Run (12);
-		System.Console.WriteLine ("boss " + n + ": " + Time.timeSinceLevelLoad + " s, " + cast.Count + " skills, objects " + System.Linq.Enumerable.Count (Engine.Scene_Objects ()));
+		Engine.Run (6);
 		Assert.Equal (Skill_Count[n], cast.Count);
+		Assert.True (Hits (hero) > 0);
+		Assert.Empty (Engine.Errors);
+	}
+
+	// Easy and Normal cut the damage of a shot (x0.5, x0.8) and add to the wait after each skill (+3 s, +1.5 s).
+	[Theory]
+	[InlineData ("Easy", 5, 3)]
+	[InlineData ("Normal", 8, 1.5f)]
+	[InlineData ("Hard", 10, 0)]
+	public void Difficulty_Scales_Skill_Damage_And_Cooldown (string level, int damage, float longer) {
+		Stage (1, level, 1);
+		Boss_SkillTable_Script skill = Find<Boss_SkillTable_Script> ("Boss_Skill");
+		Boss_SkillPrefab_Script shot = ((GameObject)Object.Instantiate (skill.Skill_Prefab[1])).GetComponent<Boss_SkillPrefab_Script> ();
+		Assert.Equal (10, shot.Skill_Damage);
+		Engine.Step ();
+		Assert.Equal (damage, shot.Skill_Damage);
+
+		// boss 1: after skill k the boss rests its attack time plus its delay (1 + 3, 0.5 + 1, 0.3 + 1 s on Hard)
+		float[] rest = { 0, 4, 1.5f, 1.3f };
+		int first = 0;
+		float from = 0, gap = 0;
+		while (gap == 0 && Time.timeSinceLevelLoad < 40) {
+			int was = skill.Skill_Random;
+			Engine.Step ();
+			if (was != 0 && skill.Skill_Random == 0) { first = was; from = Time.timeSinceLevelLoad; }
+			else if (first != 0 && was == 0 && skill.Skill_Random != 0) gap = Time.timeSinceLevelLoad - from;
+		}
+		Assert.InRange (gap, rest[first] + longer - 0.15f, rest[first] + longer + 0.15f);
+		Assert.Empty (Engine.Errors);
+	}
+
+	// A still shot put on the hero, its time 1 s: Base ends on the hit, Nothing_Time only by time and harmless,
+	// Stay hurts on until its time, Position ends as soon as it stands on its target.
+	[Theory]
+	[InlineData (_Skill_Destory.Base, false, true)]
+	[InlineData (_Skill_Destory.Nothing_Time, true, false)]
+	[InlineData (_Skill_Destory.Stay, true, true)]
+	[InlineData (_Skill_Destory.Position, false, false)]
+	public void Projectile_Destroy_Types (_Skill_Destory type, bool alive_at_half, bool hurts) {
+		Stage (1, "Hard", 1);
+		Player_Hpbar_Script hero = Find<Player_Hpbar_Script> ("Player_Colider");
+		GameObject prefab = Find<Boss_SkillTable_Script> ("Boss_Skill").Skill_Prefab[1];
+		GameObject go = (GameObject)Object.Instantiate (prefab, hero.transform.position, Quaternion.identity);
+		Boss_SkillPrefab_Script shot = go.GetComponent<Boss_SkillPrefab_Script> ();
+		shot.Skill_DestroyType = type;
+		shot.Skill_MoveType = _Skill_Move.Stop;
+		shot.Skill_DestoryTime_Value = 1;
+		shot.Target_Trans = go.transform;
+		shot.Create_Prefab = shot.PlayerHit_Barrier_Prefab;
+		int before = Hits (hero);
+		Engine.Run (0.5f);
+		Assert.Equal (alive_at_half, go != null);
+		Assert.Equal (hurts, Hits (hero) > before);
+		Engine.Run (1);
+		Assert.True (go == null);
 		Assert.Empty (Engine.Errors);
 	}
 }

@@ -324,6 +324,8 @@ public static class Battle_Scene {
 		Kit.Add<Image> (b.Talk_Box.Talk_Prefab);
 		Kit.Text ("TalkText", b.Talk_Box.Talk_Prefab.transform);
 		b.Talk_Box.TalkBox_Sprite = Kit.Array_Of (4, i => Kit.Asset<Sprite> ("TalkBox_Sprite_" + i));
+		// a stage's bubbles close after a while; the tutorial keeps its one bubble
+		if (b.Stage > 0) Kit.Add<AniClose_Script> (b.Talk_Box.Talk_Prefab).Ani_Time = 4;
 		foreach (KeyValuePair<Component, object[]> p in b.To_Fill) Kit.Fill (p.Key, p.Value);
 	}
 
