@@ -10,6 +10,7 @@ public static class Main_Scene {
 		GameObject door = Kit.Obj ("Door_Obj", canvas);
 		Animator door_ani = Kit.Add<Animator> (door);
 		Text loading = Kit.Text ("Loading_Text", door.transform);
+		object[] door_fields = { "Door_Obj", door, "Door_Ani", door_ani, "Loading_Text", loading };
 
 		// Popups: the quit / notice panel; Popup_Script closes it.
 		GameObject popup = Kit.Obj ("Popup_Obj", canvas, false);
@@ -59,9 +60,7 @@ public static class Main_Scene {
 		detail.Popup_Obj = popup;
 		detail.Notice_Popup = notice;
 		detail.Notice_Text = notice_text;
-		detail.Door_Obj = door;
-		detail.Door_Ani = door_ani;
-		detail.Loading_Text = loading;
+		Kit.Wire (detail, door_fields);
 		Kit.Fill (detail);
 
 		for (int n = 1; n <= 21; n++) {
@@ -81,9 +80,7 @@ public static class Main_Scene {
 		foreach (string move in new[] { "Move_Inventory", "Move_Characteristic", "Move_ItemStore", "Move_CashStore", "Move_Achievment" })
 			Kit.Button (move, scene_button.transform, scene_button, move);
 		scene_button.Profile_Panel = profile;
-		scene_button.Door_Obj = door;
-		scene_button.Door_Ani = door_ani;
-		scene_button.Loading_Text = loading;
+		Kit.Wire (scene_button, door_fields);
 		scene_button.Main_Scroll_Coordinate = map_bg;
 		Kit.Fill (scene_button);
 
@@ -109,9 +106,7 @@ public static class Main_Scene {
 		manager.Notice_Popup = notice;
 		manager.Purchase_Text = purchase_text;
 		manager.Notice_Text = notice_text;
-		manager.Door_Obj = door;
-		manager.Door_Ani = door_ani;
-		manager.Loading_Text = loading;
+		Kit.Wire (manager, door_fields);
 		manager.Main_Audio_Prefab = Engine.Prefab ("Main_Audio");
 		Kit.Add<AudioSource> (manager.Main_Audio_Prefab);
 		Kit.Button ("Exit_Killboss", manager.transform, manager, "Exit_Killboss");
