@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -55,7 +56,7 @@ public class Stage_Tests {
 	[Theory]
 	[InlineData (1, 3)] [InlineData (2, 7)] [InlineData (3, 3)] [InlineData (4, 3)] [InlineData (5, 5)] [InlineData (6, 3)] [InlineData (7, 2)]
 	[InlineData (8, 3)] [InlineData (9, 5)] [InlineData (10, 3)] [InlineData (11, 4)] [InlineData (12, 1)] [InlineData (13, 1)] [InlineData (14, 1)]
-	[InlineData (15, 2)] [InlineData (16, 2)] [InlineData (17, 7)] [InlineData (18, 6)] [InlineData (19, 4)] [InlineData (20, 7)] [InlineData (21, 5)]
+	[InlineData (15, 2)] [InlineData (16, 2)] [InlineData (17, 7)] [InlineData (18, 6)] [InlineData (19, 4)] [InlineData (20, 6)] [InlineData (21, 5)]
 	public void Boss_Casts_Every_Skill (int n, int seed) {
 		Stage (n, "Hard", seed);
 		Boss_SkillTable_Script skill = Find<Boss_SkillTable_Script> ("Boss_Skill");
@@ -125,5 +126,44 @@ public class Stage_Tests {
 		Engine.Run (1);
 		Assert.True (go == null);
 		Assert.Empty (Engine.Errors);
+	}
+
+	// Each stage feature acts while the hero holds left or right (or waits) for so many seconds.
+	[Theory]
+	[InlineData (5, "Smog", "wait 8")]
+	[InlineData (20, "DayNight", "wait 22")]
+	[InlineData (6, "Slow", "right 8")]
+	[InlineData (14, "Thorn", "left 6")]
+	[InlineData (10, "Bridge", "left 6", "right 6", "left 6")]
+	[InlineData (7, "Ferry", "left 30")]
+	[InlineData (3, "Cover", "wait 20")]
+	public void Stage_Features_Act (int n, string feature, params string[] moves) {
+		Stage (n, "Hard", 1);
+		Transform hero = GameObject.Find ("Player_Obj_Group").transform;
+		bool acted = Acts (feature, hero);
+		Assert.False (acted, feature);
+		foreach (string m in moves) {
+			string[] w = m.Split (' ');
+			Input.Held = w[0] == "wait" ? (Vector2?)null : new Vector2 (w[0] == "left" ? 0 : Screen.width, 0);
+			for (float t = 0; t < float.Parse (w[1]) && !acted; t += Engine.Frame_Step) {
+				Engine.Step ();
+				acted = Acts (feature, hero);
+			}
+		}
+		Input.Held = null;
+		Assert.True (acted, feature);
+		Assert.Empty (Engine.Errors);
+	}
+
+	static bool Acts (string feature, Transform hero) {
+		switch (feature) {
+		case "Smog": return Engine.Scene_Objects ().Any (o => o.name.StartsWith ("Smog_") && o.transform.position.x > -6.4f);	// drifts onto the screen
+		case "DayNight": return Find<SpriteRenderer> ("Night_Sky").color.a < 1;
+		case "Slow": return hero.GetComponent<Entire_Player_Move> ().TrapMove_Speed < 1;
+		case "Thorn": return Find<Player_Hpbar_Script> ("Player_Colider").Damage_Text_Value == "5";
+		case "Bridge": return GameObject.Find ("Bridge") == null;	// worn out by the crossings
+		case "Ferry": return hero.position.x < -2 && hero.position.y > 2.1f && hero.position.y < 2.9f;	// between the docks, off the tiles
+		default: return GameObject.Find ("Cover") == null;	// shot down
+		}
 	}
 }

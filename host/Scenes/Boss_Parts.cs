@@ -271,11 +271,12 @@ public static class Boss_Parts {
 		return Array.ConvertAll (path.Move_Tile_Num, t => t.transform.position);
 	}
 
-	// Stage features: smog (5), a slow trap (7, with a ferry), bridges (10, 11, 12), a cover (3),
-	// thorns (14), day and night (19: the night stops the summoner; 20: the boss slows and heals by day).
+	// Stage features: smog (5), a slow trap (6: hero and boss share one path, Boss 6's dash lifts the slow),
+	// a ferry (7), bridges (10, 11, 12), a cover (3), thorns (14), day and night (19: the night stops the summoner;
+	// 20: the boss slows and heals by day).
 	static void Features (int n) {
 		Vector3[] tile = Tile_Positions ();
-		if (n == 3) Cover (tile[3] + new Vector3 (0, -0.5f, 0));
+		if (n == 3) Cover (tile[18] + new Vector3 (0, -0.5f, 0));
 		if (n == 5) {
 			Stage_Feature_Script smog = Feature ("Smog", Vector3.zero, _Stag_Feature.Smog);
 			smog.Map_Create_Prefab = Kit.Array_Of (3, i => {
@@ -285,10 +286,8 @@ public static class Boss_Parts {
 				return cloud.gameObject;
 			});
 		}
-		if (n == 7) {
-			Kit.Add<Collider> (Feature ("Slow_Trap", tile[3], _Stag_Feature.Slow).gameObject).radius = 0.3f;
-			Ferry (tile, 19, 0);
-		}
+		if (n == 6) Kit.Add<Collider> (Feature ("Slow_Trap", tile[25], _Stag_Feature.Slow).gameObject).radius = 0.3f;
+		if (n == 7) Ferry (tile, 19, 0);
 		if (n == 10) Bridge ("Stage_10", tile[12]);
 		if (n == 11) { Bridge ("Stage_11_1", tile[7]); Bridge ("Stage_11_2", tile[11]); }
 		if (n == 12) Bridge ("Stage_12", tile[15]);
@@ -337,7 +336,7 @@ public static class Boss_Parts {
 		HP_Parts (hp);
 	}
 
-	// A cover that takes the boss's shots until its HP is gone.
+	// A cover between the boss and the hero's lanes that takes the boss's shots until its HP is gone.
 	static void Cover (Vector3 at) {
 		GameObject go = Kit.Obj ("Cover");
 		go.tag = "Etc_Tag";

@@ -41,9 +41,19 @@ public partial class WayPoint_Top_Script : MonoBehaviour {
 		}else
 		if (Enum_Stage == _Stage.Stage_8) {
 			// Modify_Waypoint cuts the enemy path between tiles 35 and 36.
+			// The enemy lanes lie on top, under the points Boss 8 drops from (x -3 and 3).
+			Move_Tile_Row = 8;
 			Move_Tile_Path (Our_Count, false);
+			Move_Tile_Row = 0;
 			Move_Tile_Path (36 - Our_Count, false);
 			Move_Tile_Path (Ene_Count - (36 - Our_Count), false);
+		}else
+		if (Enum_Stage == _Stage.Stage_13) {
+			// the enemy lane lies on top, under the point Boss 13 drops from (x -1.5)
+			Move_Tile_Row = 4;
+			Move_Tile_Path (Our_Count, false);
+			Move_Tile_Row = 0;
+			Move_Tile_Path (Ene_Count, false);
 		}else
 		if (Enum_Stage == _Stage.Stage_9) {
 			// Two enemy loops: 0..27 and 28..43.
@@ -52,6 +62,9 @@ public partial class WayPoint_Top_Script : MonoBehaviour {
 		}else
 		if (Enum_Stage == _Stage.Stage_19 || Enum_Stage == _Stage.Stage_20 || Enum_Stage == _Stage.Stage_21) {
 			Move_Tile_Path (Our_Count, true);
+			// Boss 20 drops back at (-1.5, -1): its lane runs through there
+			if (Enum_Stage == _Stage.Stage_20)
+				Move_Tile_Row = 8;
 			Move_Tile_Path (Ene_Count, false);
 		}else {
 			Move_Tile_Path (Our_Count, false);
