@@ -15,9 +15,9 @@ namespace UnityEngine {
 	}
 
 	public class Animator : Behaviour {
-		public Dictionary<string, bool> Bools = new Dictionary<string, bool> ();
-		public void SetBool (string name, bool value) { Bools[name] = value; }
-		public bool GetBool (string name) { bool b; return Bools.TryGetValue (name, out b) && b; }
+		Dictionary<string, bool> bools = new Dictionary<string, bool> ();
+		public void SetBool (string name, bool value) { bools[name] = value; }
+		public bool GetBool (string name) { bool b; return bools.TryGetValue (name, out b) && b; }
 	}
 
 	public class CanvasGroup : Behaviour { public float alpha = 1; }

@@ -8,15 +8,15 @@ namespace UnityEngine.Events {
 
 	public class UnityEventBase {
 		// Listeners wired in the scene: they stay through RemoveAllListeners and run first.
-		internal List<(Object target, string method)> persistent = new List<(Object, string)> ();
+		internal List<(MonoBehaviour target, string method)> persistent = new List<(MonoBehaviour, string)> ();
 		internal List<UnityAction> listeners = new List<UnityAction> ();
 
-		public void AddPersistentListener (Object target, string method) { persistent.Add ((target, method)); }
+		public void AddPersistentListener (MonoBehaviour target, string method) { persistent.Add ((target, method)); }
 		public void RemoveAllListeners () { listeners.Clear (); }
 
 		internal UnityEventBase Copy (Func<Object, Object> map) {
 			UnityEventBase e = (UnityEventBase)Activator.CreateInstance (GetType ());
-			foreach ((Object target, string method) p in persistent) e.persistent.Add ((map (p.target), p.method));
+			foreach ((MonoBehaviour target, string method) p in persistent) e.persistent.Add (((MonoBehaviour)map (p.target), p.method));
 			return e;
 		}
 	}
@@ -24,12 +24,8 @@ namespace UnityEngine.Events {
 	public class UnityEvent : UnityEventBase {
 		public void AddListener (UnityAction call) { listeners.Add (call); }
 		public void Invoke () {
-			foreach ((Object target, string method) p in persistent.ToArray ())
-				if (p.target != null) {
-					MonoBehaviour m = p.target as MonoBehaviour;
-					if (m != null) Engine.Send (m, p.method);
-					else p.target.GetType ().GetMethod (p.method).Invoke (p.target, null);
-				}
+			foreach ((MonoBehaviour target, string method) p in persistent.ToArray ())
+				if (p.target != null) Engine.Send (p.target, p.method);
 			foreach (UnityAction a in listeners.ToArray ()) a ();
 		}
 	}

@@ -19,10 +19,8 @@ public static class Json_Translation_Script
 	// Fonts are art: a blank placeholder per name, made once and shared
 	public static Font Return_Font(string Font_Name)
 	{
-		if (Font_Name == null) { Font_Name = string.Empty; }
-
 		Font Temp_Font;
-		if (!Font_Dic.TryGetValue(Font_Name, out Temp_Font) || Temp_Font == null)
+		if (!Font_Dic.TryGetValue(Font_Name, out Temp_Font))
 		{
 			Temp_Font = new Font();
 			Temp_Font.name = Font_Name;
@@ -57,47 +55,26 @@ public static class Json_Translation_Script
 	{
 		Dictionary<string, Dictionary<int, string>> Temp_Table = new Dictionary<string, Dictionary<int, string>>();
 
-		try
+		Stream Temp_Stream = typeof(Json_Translation_Script).Assembly.GetManifestResourceStream(Table_Resource);
+		using (StreamReader Reader = new StreamReader(Temp_Stream, Encoding.UTF8))
 		{
-			Stream Temp_Stream = typeof(Json_Translation_Script).Assembly.GetManifestResourceStream(Table_Resource);
-			if (Temp_Stream == null)
+			Dictionary<int, string> Section = null;
+			string Line;
+			while ((Line = Reader.ReadLine()) != null)
 			{
-				System.Console.Error.WriteLine("Json_Translation_Script: resource " + Table_Resource + " not found");
-				return Temp_Table;
-			}
+				string Head = Line.Trim();
+				if (Head.Length == 0 || Head[0] == '#') { continue; }
 
-			using (StreamReader Reader = new StreamReader(Temp_Stream, Encoding.UTF8))
-			{
-				Dictionary<int, string> Section = null;
-				string Line;
-				while ((Line = Reader.ReadLine()) != null)
+				if (Head[0] == '[')
 				{
-					Line = Line.TrimEnd('\r');
-					string Head = Line.Trim();
-					if (Head.Length == 0 || Head[0] == '#') { continue; }
-
-					if (Head[0] == '[' && Head[Head.Length - 1] == ']')
-					{
-						string Section_Name = Head.Substring(1, Head.Length - 2).Trim();
-						if (!Temp_Table.TryGetValue(Section_Name, out Section))
-						{
-							Section = new Dictionary<int, string>();
-							Temp_Table[Section_Name] = Section;
-						}
-						continue;
-					}
-
-					int Equal_Pos = Line.IndexOf('=');
-					int Index;
-					if (Section == null || Equal_Pos < 0 || !int.TryParse(Line.Substring(0, Equal_Pos).Trim(), out Index)) { continue; }
-
-					Section[Index] = Line.Substring(Equal_Pos + 1).Replace("\\n", "\n");
+					Section = new Dictionary<int, string>();
+					Temp_Table[Head.Substring(1, Head.Length - 2)] = Section;
+					continue;
 				}
+
+				int Equal_Pos = Line.IndexOf('=');
+				Section[int.Parse(Line.Substring(0, Equal_Pos))] = Line.Substring(Equal_Pos + 1).Replace("\\n", "\n");
 			}
-		}
-		catch (System.Exception e)
-		{
-			System.Console.Error.WriteLine("Json_Translation_Script: " + e.Message);
 		}
 		return Temp_Table;
 	}
