@@ -70,8 +70,8 @@ namespace UnityEngine {
 		public Vector3 ViewportToScreenPoint (Vector3 p) { return new Vector3 (p.x * Screen.width, p.y * Screen.height, p.z); }
 	}
 
-	public enum KeyCode { None, Escape }
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum KeyCode { Escape }
+	public enum TouchPhase { Began, Moved, Stationary, Ended }
 	public enum SystemLanguage { English, Korean }
 
 	public struct Touch {
