@@ -226,7 +226,9 @@ public static class Battle_Scene {
 		look.Target_Pos = b.Player_Colider.transform;
 		b.Player_Colider.GetComponent<Entire_AutoLook> ().Target_Pos = body.transform;
 
-		Boss_SkillTable_Script skill = b.Boss_Skill = Kit.Add<Boss_SkillTable_Script> (body);
+		// the skill table sits on a child of the body: skills reach the body (HP, collider) as its parent
+		// and the walking root as the parent's parent
+		Boss_SkillTable_Script skill = b.Boss_Skill = Kit.Add<Boss_SkillTable_Script> (Kit.Obj ("Boss_Skill", body.transform));
 		skill.Enum_Unit = _Unit.Boss;
 		skill.Boss_Colider = body;
 		skill.Player_Colider = b.Player_Colider;

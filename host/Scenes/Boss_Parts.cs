@@ -16,25 +16,8 @@ public static class Boss_Parts {
 		Hit = Kit.Array_Of (3, i => Battle_Scene.Effect ("Skill_Hit_" + i, 0.5f));
 		Barrier_Hit = Battle_Scene.Effect ("Skill_Barrier_Hit", 0.5f);
 		b.PlayManager.PlayTime_Val = 120;
-
-		// The skill table sits on a child of "Boss_Colider": the skills reach the body (HP, collider) as its parent
-		// and the walking root as the parent's parent.
-		b.Boss_Skill.Enum_Unit = _Unit.Own;
-		UnityEngine.Object.Destroy (b.Boss_Skill);
-		GameObject cast = Kit.Obj ("Boss_Skill", b.Boss_Colider.transform);
-		Boss_SkillTable_Script skill = b.Boss_Skill = Kit.Add<Boss_SkillTable_Script> (cast);
-		skill.Enum_Boss = (_Boss)(n - 1);
-		skill.Enum_Unit = _Unit.Boss;
-		skill.Boss_Colider = b.Boss_Colider;
-		skill.Player_Colider = b.Player_Colider;
-		skill.Map_Tile = b.Path;
-		skill.Entire_Enemy_Move = b.Boss_Move;
-		skill.Enemy_Hpbar_Script = b.Boss_Hp;
-		skill.Entire_AutoLook = b.Boss_Colider.GetComponent<Entire_AutoLook> ();
-		skill.Boss_Ani = b.Boss_Colider.GetComponent<Animator> ();
-		skill.Skill_Prefab = Skill_Prefabs (n);
-		b.Fill_Later (skill, "Boss_Voice_Sound", 9);
-		b.PlayManager.Boss_Skill = new GameObject[] { cast };
+		b.Boss_Skill.Enum_Boss = (_Boss)(n - 1);
+		b.Boss_Skill.Skill_Prefab = Skill_Prefabs (n);
 
 		Body_Parts (n);
 		Features (n);
