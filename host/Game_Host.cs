@@ -34,7 +34,14 @@ public static class Game_Host {
 			break;
 		case "hold":
 			Input.Held = new Vector2 (w[1] == "left" ? Screen.width / 4f : Screen.width * 3 / 4f, Screen.height / 2f);
-			Engine.Run (Seconds (w, 2));
+			Engine.Run (Number_At (w, 2));
+			Input.Held = null;
+			Engine.Step ();
+			break;
+		case "drag":
+			// a finger that moves that far sideways over ten frames, then lifts
+			float from = Screen.width / 2f, way = (w[1] == "left" ? -1 : 1) * Number_At (w, 2);
+			for (int i = 0; i <= 10; i++) { Input.Held = new Vector2 (from + way * i / 10, Screen.height / 2f); Engine.Step (); }
 			Input.Held = null;
 			Engine.Step ();
 			break;
@@ -43,7 +50,7 @@ public static class Game_Host {
 			Engine.Step ();
 			break;
 		case "wait":
-			Engine.Run (Seconds (w, 1));
+			Engine.Run (Number_At (w, 1));
 			break;
 		case "show":
 			Show ();
@@ -52,7 +59,7 @@ public static class Game_Host {
 			Engine.Quit_Asked = true;
 			break;
 		default:
-			Engine.Say ("Commands: click NAME [N], hold left|right SECONDS, key escape, wait SECONDS, show, quit");
+			Engine.Say ("Commands: click NAME [N], hold left|right SECONDS, drag left|right PIXELS, key escape, wait SECONDS, show, quit");
 			break;
 		}
 		if (!Engine.Quit_Asked) return true;
@@ -60,7 +67,7 @@ public static class Game_Host {
 		return false;
 	}
 
-	static float Seconds (string[] w, int i) {
+	static float Number_At (string[] w, int i) {
 		float s;
 		return w.Length > i && float.TryParse (w[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out s) ? s : 1;
 	}

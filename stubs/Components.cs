@@ -84,7 +84,7 @@ namespace UnityEngine {
 	}
 
 	public static class Input {
-		// Fed by the host: a held touch (null when none), a key pressed for one frame. A phone has no axis to hold.
+		// Fed by the host: a held touch (null when none; moving while dragged), a key pressed for one frame. A phone has no axis to hold.
 		public static Vector2? Held;
 		static Vector2? held_before;
 		static Touch touch;
@@ -94,7 +94,7 @@ namespace UnityEngine {
 		internal static void Next_Frame () {
 			down = pressed;
 			pressed = new HashSet<KeyCode> ();
-			if (Held != null) touch = new Touch { position = Held.Value, phase = held_before == null ? TouchPhase.Began : TouchPhase.Stationary };
+			if (Held != null) touch = new Touch { position = Held.Value, phase = held_before == null ? TouchPhase.Began : Held.Equals (held_before) ? TouchPhase.Stationary : TouchPhase.Moved };
 			else if (held_before != null) touch.phase = TouchPhase.Ended;
 			touchCount = Held != null || held_before != null ? 1 : 0;
 			held_before = Held;

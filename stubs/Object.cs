@@ -202,5 +202,6 @@ namespace UnityEngine {
 		}
 	}
 
-	public class RectTransform : Transform { }
+	// Its size, set by the scene; the position is its centre.
+	public class RectTransform : Transform { public Vector2 sizeDelta; }
 }

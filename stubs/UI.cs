@@ -56,6 +56,24 @@ namespace UnityEngine.UI {
 		public ButtonClickedEvent onClick = new ButtonClickedEvent ();
 	}
 
+	// A scroll view: a moving touch moves its content sideways, which keeps covering the view.
+	public class ScrollRect : UIBehaviour {
+		public RectTransform content;
+		public bool horizontal = true;
+		Vector2? touched;
+
+		void Update () {
+			Vector2? now = Input.touchCount > 0 && Input.GetTouch (0).phase != TouchPhase.Ended ? Input.GetTouch (0).position : (Vector2?)null;
+			if (horizontal && now != null && touched != null) {
+				float room = Math.Max (0, (content.sizeDelta.x - ((RectTransform)transform).sizeDelta.x) / 2);
+				Vector3 p = content.localPosition;
+				p.x = Math.Clamp (p.x + now.Value.x - touched.Value.x, -room, room);
+				content.localPosition = p;
+			}
+			touched = now;
+		}
+	}
+
 	public class Shadow : UIBehaviour { public Color effectColor; }
 	public class Outline : Shadow { }
 	public class LayoutElement : UIBehaviour { }

@@ -44,14 +44,20 @@ public class Main_Tests {
 	}
 
 	[Fact]
-	public void The_Map_Comes_Back_Where_It_Was_Left_With_Its_Backgrounds () {
-		Play.Start_Hub (new Dictionary<string, object> { { "Main_Coordinate_X", -3000f } });
-		Play.Type ("wait 0.1");
-		Assert.Equal (-3000, GameObject.Find ("Main_Scroll_Coordinate_SB").transform.localPosition.x);
-		Assert.Equal (new[] { false, false, false, false, false, false, true, true, false },
+	public void A_Drag_Scrolls_The_Map_With_Its_Backgrounds_To_Its_Ends_And_The_Next_Run_Opens_There () {
+		Play.Start_Hub ();
+		Play.Type ("drag left 3000");
+		Assert.Equal (2120, GameObject.Find ("Main_Scroll_Coordinate_SB").transform.localPosition.x);
+		Assert.Equal (new[] { false, false, true, true, false, false, false, false, false },
 			Enumerable.Range (0, 9).Select (i => Active ("Main_Bg_Obj_" + i)));
-		Play.Type ("quit");
-		Assert.Equal (-3000, PlayerPrefs.GetFloat ("Main_Coordinate_X"));
+		Play.Type ("drag left 20000", "quit");
+		Assert.Equal (-5120, PlayerPrefs.GetFloat ("Main_Coordinate_X"));
+
+		Game_Host.Boot ();
+		Play.Type ("drag right 1000");
+		Assert.Equal (-4120, GameObject.Find ("Main_Scroll_Coordinate_BG").transform.localPosition.x);
+		Assert.Equal (-4120, GameObject.Find ("Main_Scroll_Coordinate_SB").transform.localPosition.x);
+		Assert.True (Active ("Main_Bg_Obj_7") && Active ("Main_Bg_Obj_8"));
 		Assert.Empty (Engine.Errors);
 	}
 

@@ -39,9 +39,9 @@ public static class Main_Scene {
 
 		Kit.Fill (Kit.Add<Main_Center_UIBox> (Kit.Obj ("Main_Center_UIBox", canvas)));
 
-		// World map: backgrounds and the stage slots scroll together.
-		GameObject map_bg = Kit.Obj ("Main_Scroll_Coordinate_BG", canvas);
-		GameObject map_sb = Kit.Obj ("Main_Scroll_Coordinate_SB", canvas);
+		// World map: two scroll views, the nine backgrounds' and the stage slots', moved together by a finger.
+		GameObject map_bg = Map_View ("Main_Scroll_Coordinate_BG", canvas);
+		GameObject map_sb = Map_View ("Main_Scroll_Coordinate_SB", canvas);
 
 		Main_UnityAds ads = Kit.Fill (Kit.Add<Main_UnityAds> (Kit.Obj ("Main_UnityAds", canvas)));
 
@@ -100,6 +100,8 @@ public static class Main_Scene {
 		manager.Naver_Cafe = Kit.Button ("Naver_Cafe", manager.transform, manager, "Naver_Cafe_Button").gameObject;
 		Kit.Text ("Naver_Cafe_Text", manager.Naver_Cafe.transform);
 		manager.Main_Scroll_Coordinate_BG = map_bg;
+		manager.Main_Bg_Obj = Kit.Array_Of (9, i => Kit.Obj ("Main_Bg_Obj_" + i, map_bg.transform, false));
+		for (int i = 0; i < 9; i++) manager.Main_Bg_Obj[i].transform.localPosition = new Vector3 (1280 * i - 5120, 0, 0);
 		manager.Main_Scroll_Coordinate_SB = map_sb;
 		manager.Popup_Obj = popup;
 		manager.Purchase_Popup = purchase;
@@ -111,6 +113,15 @@ public static class Main_Scene {
 		Kit.Add<AudioSource> (manager.Main_Audio_Prefab);
 		Kit.Button ("Exit_Killboss", manager.transform, manager, "Exit_Killboss");
 		Kit.Fill (manager);
+	}
+
+	// A view of the screen's width whose content, nine backgrounds wide, scrolls sideways.
+	static GameObject Map_View (string content, Transform canvas) {
+		ScrollRect view = Kit.Add<ScrollRect> (Kit.Obj (content + "_View", canvas));
+		((RectTransform)view.transform).sizeDelta = new Vector2 (1280, 720);
+		view.content = (RectTransform)Kit.Obj (content, view.transform).transform;
+		view.content.sizeDelta = new Vector2 (9 * 1280, 720);
+		return view.content.gameObject;
 	}
 
 	// The profile every scene shows and pays through: stats box, currencies, activity, and the points floating texts rise from.
