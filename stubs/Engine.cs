@@ -118,7 +118,7 @@ namespace UnityEngine {
 			} catch (TargetInvocationException e) { Error (m.GetType ().Name + "." + message, e.InnerException); }
 		}
 
-		static void Error (string where, Exception e) {
+		internal static void Error (string where, Exception e) {
 			string text = where + ": " + e.GetType ().Name + ": " + e.Message + "\n" + e.StackTrace;
 			Errors.Add (text);
 			Say (text);

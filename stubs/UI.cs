@@ -26,7 +26,9 @@ namespace UnityEngine.Events {
 		public void Invoke () {
 			foreach ((MonoBehaviour target, string method) p in persistent.ToArray ())
 				if (p.target != null) Engine.Send (p.target, p.method);
-			foreach (UnityAction a in listeners.ToArray ()) a ();
+			// an error in one is logged and the game goes on, as with the scene's
+			foreach (UnityAction a in listeners.ToArray ())
+				try { a (); } catch (Exception e) { Engine.Error ("UnityEvent listener", e); }
 		}
 	}
 }

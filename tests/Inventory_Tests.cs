@@ -111,6 +111,16 @@ public class Inventory_Tests {
 		Assert.Empty (Engine.Errors);
 	}
 
+	[Fact]
+	public void A_Category_Selects_Its_Only_Item_In_Its_Last_Slot () {
+		Play.Start_Hub (new Dictionary<string, object> { { "content_Armor", "7-No_1-Armor-Common;" }, { "Armor_Equip", 7 } });
+		string shown = Play.Type ("click Move_Inventory", "wait 4", "click Catagory_Armor", "show");
+		Assert.Contains ("ItemName_Text: Cloth Shirt", shown);
+		Assert.Contains ("Sell_Gold_Text: " + Item_Prefabs.Armors[0].GetComponent<Item> ().Common_SellGold, shown);
+		Assert.Contains ("Notice_Text: You can't sell an equipped item.", Play.Type ("click Sell_Button", "click Buy_Button", "show"));
+		Assert.Empty (Engine.Errors);
+	}
+
 	// Combination: No_3 from No_1, No_1, No_2. Reinforce: a Rare No_1 from three Common ones.
 	[Theory]
 	[InlineData (Swords, 2, -1, 5000, "0-No_3-Sword-Common;1-No_3-Sword-Common;4-No_20-Sword-Common;")]

@@ -88,7 +88,7 @@ public class Inventory : MonoBehaviour
 
         allSlots_Base = LoadInventory_Entire("Inven_Sword", string.Empty, allSlots_Base, slots_Base);
         bool Slot_Check = false;
-        for (int i = 0; i < (allSlots_Base.Count - 1) && !Slot_Check; i++)
+        for (int i = 0; i < allSlots_Base.Count && !Slot_Check; i++)
         {
             Slot tmpSlot_Base = allSlots_Base[i].GetComponent<Slot>();
             if (!tmpSlot_Base.IsEmpty)
@@ -108,7 +108,7 @@ public class Inventory : MonoBehaviour
 
         allSlots_Base = LoadInventory_Entire("Inven_Shield", string.Empty, allSlots_Base, slots_Base);
         bool Slot_Check = false;
-        for (int i = 0; i < (allSlots_Base.Count - 1) && !Slot_Check; i++)
+        for (int i = 0; i < allSlots_Base.Count && !Slot_Check; i++)
         {
             Slot tmpSlot_Base = allSlots_Base[i].GetComponent<Slot>();
             if (!tmpSlot_Base.IsEmpty)
@@ -128,7 +128,7 @@ public class Inventory : MonoBehaviour
 
         allSlots_Base = LoadInventory_Entire("Inven_Armor", string.Empty, allSlots_Base, slots_Base);
         bool Slot_Check = false;
-        for (int i = 0; i < (allSlots_Base.Count - 1) && !Slot_Check; i++)
+        for (int i = 0; i < allSlots_Base.Count && !Slot_Check; i++)
         {
             Slot tmpSlot_Base = allSlots_Base[i].GetComponent<Slot>();
             if (!tmpSlot_Base.IsEmpty)
