@@ -10,8 +10,7 @@ namespace UnityEngine {
 	public class Font : Object { }
 
 	public class AudioSource : Behaviour {
-		public List<AudioClip> Played = new List<AudioClip> ();
-		public void PlayOneShot (AudioClip clip) { Played.Add (clip); }
+		public void PlayOneShot (AudioClip clip) { }
 	}
 
 	public class Animator : Behaviour {

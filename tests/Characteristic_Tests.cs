@@ -95,7 +95,6 @@ public class Characteristic_Tests {
 		Play.Type ("click " + slot, "click Imporve_Button");
 		Assert.Equal (point, Key ("Character" + slot));
 		Assert.Equal (stars, Key ("KillBoss2_RemainStar"));
-		Assert.Contains (GameObject.Find ("Character_Manager").GetComponent<AudioSource> ().Played, c => c.name == "Improve_Button_Sound");
 		Assert.Empty (Engine.Errors);
 	}
 

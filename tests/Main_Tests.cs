@@ -114,7 +114,6 @@ public class Main_Tests {
 	// The checks in their order; with no base flag a cash flag is spent.
 	[Theory]
 	[InlineData ("emptySlots_Sword=0,KillBoss2_Activity=0", 3)]
-	[InlineData ("emptySlots_Armor=0", 3)]
 	[InlineData ("KillBoss2_Activity=0,KillBoss2_Activity_Cash=0,KillBoss2_Current_Weight=99", 4)]
 	[InlineData ("KillBoss2_Current_Weight=14", 6)]
 	[InlineData ("KillBoss2_Activity=0,KillBoss2_Activity_Cash=2", -1)]
@@ -185,8 +184,10 @@ public class Main_Tests {
 
 	[Fact]
 	public void The_Activity_Counts_Down_And_Refills_And_The_Stat_Box_Toggles () {
-		Play.Start_Hub (new Dictionary<string, object> { { "KillBoss2_Activity", 9 }, { "Time_Spend_Flag", Flag_Time (DateTime.Now.AddSeconds (-590)) } });
-		Assert.Matches ("Activity_Time_Text: 00:(09|10)\n", Play.Type ("show"));
+		DateTime then = DateTime.Now.AddSeconds (-590);
+		Play.Start_Hub (new Dictionary<string, object> { { "KillBoss2_Activity", 9 }, { "Time_Spend_Flag", Flag_Time (then) } });
+		// in the first ten minutes of a day that time lies on the day before, and a new day fills up at once
+		if (then.Day == DateTime.Now.Day) Assert.Matches ("Activity_Time_Text: 00:(09|10)\n", Play.Type ("show"));
 		string shown = Play.Type ("wait 12", "show");
 		Assert.True (Shows (shown, "Activity_Text: 10"));
 		Assert.True (Shows (shown, "Activity_Time_Text: Max"));

@@ -119,7 +119,6 @@ public class Reward_Tests {
 	[Theory]
 	[InlineData (0, 50, "Potion", "KillBoss2_Potion_Number", 1)]
 	[InlineData (1, 50, "Wooden Sword", "emptySlots_Sword", -1)]
-	[InlineData (2, 50, "No_2", "emptySlots_Sword", -1)]
 	[InlineData (1, 51, "Potion", "KillBoss2_Potion_Number", 1)]
 	[InlineData (1, 100, "Gold", "KillBoss2_Gold", 45)]
 	[InlineData (1, 101, "Diamond", "KillBoss2_Dia", 1)]

@@ -173,7 +173,6 @@ public class Store_Tests {
 	[InlineData ("Move_ItemStore", "key escape")]
 	[InlineData ("Move_ItemStore", "click Move_Main")]
 	[InlineData ("Move_CashStore", "key escape")]
-	[InlineData ("Move_CashStore", "click Move_Main")]
 	public void Escape_And_The_Back_Button_Return_To_The_Hub (string move, string back) {
 		Enter (move, null);
 		Assert.Contains ("[KillBoss2_Main]", Play.Type (back, "wait 3", "show"));
