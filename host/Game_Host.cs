@@ -72,8 +72,19 @@ public static class Game_Host {
 		return w.Length > i && float.TryParse (w[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out s) ? s : 1;
 	}
 
+	// A tap lands on the topmost thing: buttons drawn before a shown covering panel, and not inside it, are out of reach.
 	static IEnumerable<Button> Active_Buttons () {
-		return Engine.Scene_Objects ().Where (go => go.activeInHierarchy).Select (go => go.GetComponent<Button> ()).Where (x => x != null && x.enabled);
+		List<GameObject> drawn = new List<GameObject> ();
+		foreach (GameObject go in Engine.Scene_Objects ()) if (go.transform.parent == null) Draw (go.transform, drawn);
+		int top = drawn.FindLastIndex (go => go.activeInHierarchy && go.GetComponent<Kit.Screen_Cover> () != null);
+		HashSet<GameObject> reached = new HashSet<GameObject> (drawn.Skip (top + 1));
+		return Engine.Scene_Objects ().Where (go => go.activeInHierarchy && reached.Contains (go)).Select (go => go.GetComponent<Button> ()).Where (x => x != null && x.enabled);
+	}
+
+	// The scene's objects in the order they are drawn: each after its parent, children in their order.
+	static void Draw (Transform t, List<GameObject> drawn) {
+		drawn.Add (t.gameObject);
+		for (int i = 0; i < t.childCount; i++) Draw (t.GetChild (i), drawn);
 	}
 
 	public static void Show () {

@@ -39,6 +39,15 @@ public static class Kit {
 		for (int i = 0; i + 1 < pairs.Length; i += 2) script.GetType ().GetField ((string)pairs[i]).SetValue (script, pairs[i + 1]);
 	}
 
+	// A panel that covers the whole screen while shown (a popup's backdrop, the pause screen, a door): a tap reaches
+	// nothing drawn before it but what it holds. It, or the holder it lies in, is drawn last in its parent.
+	public class Screen_Cover : Component { }
+	public static void Cover (GameObject panel, GameObject holder = null) {
+		Add<Screen_Cover> (panel);
+		Transform t = (holder ?? panel).transform;
+		t.SetParent (t.parent);
+	}
+
 	public static T Asset<T> (string name) where T : UnityEngine.Object, new () {
 		return new T { name = name };
 	}

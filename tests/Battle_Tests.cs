@@ -55,15 +55,18 @@ public class Battle_Tests {
 	}
 
 	[Fact]
-	public void Pause_Stops_Time_Resume_Goes_On_Quit_Returns_To_Hub () {
-		Play.Start ();
-		string paused = Play.Type ("wait 3", "click Pause_Button", "wait 2", "show");
+	public void Pause_Covers_The_Battle_Resume_Goes_On_Quit_Returns_To_Hub () {
+		Battle (new Dictionary<string, object> { ["KillBoss2_Potion_Number"] = 3 });
+		string paused = Play.Type ("wait 3", "click Pause_Button", "click Potion_Button", "click Skill_Button", "wait 2", "show");
+		Assert.Contains ("No button Potion_Button\nNo button Skill_Button", paused);
 		Assert.Contains ("PlayTime_Text: PAUSE", paused);
 		Assert.Equal (0, Time.timeScale);
-		Assert.Contains ("Resume_Button, Quit_Button", paused);
-		string resumed = Play.Type ("click Resume_Button", "wait 2", "show");
+		Assert.Contains ("Buttons: Resume_Button, Quit_Button\n", paused);
+		Assert.Equal (3, PlayerPrefs.GetInt ("KillBoss2_Potion_Number"));
+		string resumed = Play.Type ("click Resume_Button", "wait 2", "click Potion_Button", "show");
 		Assert.Contains ("PlayTime_Text: 117", resumed);
 		Assert.DoesNotContain ("Resume_Button", resumed);
+		Assert.Equal (2, PlayerPrefs.GetInt ("KillBoss2_Potion_Number"));
 		Play.Type ("click Pause_Button", "click Quit_Button", "wait 2.5");
 		Assert.Equal ("KillBoss2_Main", Engine.Scene_Name);
 		Assert.Equal (1, Time.timeScale);

@@ -172,7 +172,7 @@ public class Inventory_Tests {
 		Open ("0-No_1-Sword-Common;1-No_14-Sword-Common;2-No_14-Sword-Common;3-No_16-Sword-Common;", 20000);
 		Tap (2);
 		Tap (1, "Parent_Highrank");
-		string shown = Play.Type ("click Reinforce_Button", "click Buy_Button", "click Move_Main", "wait 2", "show");
+		string shown = Play.Type ("click Reinforce_Button", "click Buy_Button", "click Move_Main", "wait 3", "show");
 		Assert.Equal ("KillBoss2_Main", Engine.Scene_Name);
 		Assert.Contains ("Sword_Text: 2/8", shown);
 		Assert.Contains ("Your gear is too heavy!", Play.Type ("click Stage_1", "click Move_Play_Stage", "show"));

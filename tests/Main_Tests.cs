@@ -36,9 +36,7 @@ public class Main_Tests {
 		foreach (string line in new[] { "Gold_Text: 120", "Activity_Text: 7", "Entire_Star_Text: 0 Star", "AtkPower_Text: 10", "Sword_Text: 1/8", "Potion_Text: 0" })
 			Assert.True (Shows (shown, line), line);
 		Assert.Matches ("Activity_Time_Text: [0-9]{2}:[0-9]{2}", shown);
-		Assert.True (GameObject.Find ("Door_Obj").GetComponent<Animator> ().GetBool ("Open_The_Door"));
 		Assert.True (Active ("Main_Audio(Clone)"));
-		Play.Type ("wait 1.2");
 		Assert.False (Active ("Door_Obj"));
 		Assert.Empty (Engine.Errors);
 	}

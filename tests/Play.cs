@@ -25,7 +25,8 @@ public static class Play {
 		Game_Host.Boot ();
 	}
 
-	// A later run: the first run has seeded the save, these keys are then set, and the game starts again in the hub.
+	// A later run: the first run has seeded the save, these keys are then set, and the game starts again in the hub;
+	// a player waits for its door to open.
 	public static void Start_Hub (Dictionary<string, object> keys = null) {
 		Start ();
 		if (keys != null)
@@ -36,6 +37,7 @@ public static class Play {
 			}
 		Engine.Quit ();
 		Game_Host.Boot ();
+		Type ("wait 1.2");
 	}
 
 	// Types the commands and returns what the game printed meanwhile.

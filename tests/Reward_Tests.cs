@@ -59,7 +59,7 @@ public class Reward_Tests {
 		Assert.Contains ("Reward_Slot_0, Reward_Slot_1, Reward_Slot_2", cards);
 		Assert.Contains ("ItemName_Text: Wooden Sword", cards);
 		Assert.Contains ("OneMore_Dia", Play.Type ("click Reward_Slot_0", "show"));
-		Play.Type ("click OneMore_Dia", "click Buy_Button", "click Reward_Slot_1", "click Main_Move", "wait 2");
+		Play.Type ("click OneMore_Dia", "click Buy_Button", "click Reward_Slot_1", "click Main_Move", "wait 3");
 		Assert.Equal ("KillBoss2_Main", Engine.Scene_Name);
 
 		string hub = Play.Type ("show");

@@ -45,7 +45,7 @@ public class Stage_Tests {
 		// the next run's hub opens stage 2
 		Engine.Quit ();
 		Game_Host.Boot ();
-		Play.Type ("click Stage_2");
+		Play.Type ("wait 1.2", "click Stage_2");
 		Assert.True (GameObject.Find ("Stage_Detail") != null);
 	}
 

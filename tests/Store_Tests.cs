@@ -61,7 +61,7 @@ public class Store_Tests {
 		for (int visit = 0; visit < 20; visit++) {
 			offers.AddRange (PlayerPrefs.GetString ("content_Shop").Split (new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select (o => o.Split ('-')));
 			PlayerPrefs.SetString ("content_Shop", "");
-			Play.Type ("key escape", "wait 2", "click Move_ItemStore", "wait 2");
+			Play.Type ("key escape", "wait 2.5", "click Move_ItemStore", "wait 2");
 		}
 		Assert.Equal (160, offers.Count);
 		Assert.All (offers, o => Assert.InRange (int.Parse (o[1].Substring (3)), 1, 12));

@@ -12,10 +12,11 @@ public static class Achievment_Scene {
 		GameObject list = Kit.Obj ("Achievment_List", root.transform);
 		Kit.Obj ("General", list.transform);
 
-		ItemStore_Scene.Door (manager, root.transform, profile);
+		GameObject door = ItemStore_Scene.Door (manager, root.transform, profile);
 		manager.Profile_Panel = profile;
 		manager.AchievmentPrefab = Main_Scene.Achievment_Row_Prefab ();
 		manager.Reward_Image = new Sprite[4];
 		Kit.Fill (manager, "Achiev_Mark", 4, "Achiev_Trophy", 2, "Gauge_Image", 3);
+		ItemStore_Scene.Over_The_Screen (null, door);
 	}
 }

@@ -329,6 +329,13 @@ public static class Battle_Scene {
 		// a stage's bubbles close after a while; the tutorial keeps its one bubble
 		if (b.Stage > 0) Kit.Add<AniClose_Script> (b.Talk_Box.Talk_Prefab).Ani_Time = 4;
 		foreach (KeyValuePair<Component, object[]> p in b.To_Fill) Kit.Fill (p.Key, p.Value);
+
+		// over the battle: the result with its popups, the revive popup, the pause screen, the door
+		Kit.Cover (b.Game_RewardObj);
+		Kit.Cover (b.Reward.Popup_Obj, b.Reward.Popup_Obj.transform.parent.gameObject);
+		Kit.Cover (b.PlayManager.Restart_Popup_Obj);
+		Kit.Cover (b.PlayManager.Option_Obj);
+		Kit.Cover (b.Door_Obj);
 	}
 
 	// Prefabs: an effect that ends by itself, one that follows the hero, a floating text, an HP bar, a hero's shot.

@@ -20,9 +20,10 @@ public static class CashStore_Scene {
 		Kit.Button ("Cash_Left_Button", root.transform, manager, "Cash_Left_Button");
 		Kit.Button ("Cash_Right_Button", root.transform, manager, "Cash_Right_Button");
 
-		ItemStore_Scene.Popups (manager, root.transform);
-		ItemStore_Scene.Door (manager, root.transform, profile);
+		Popup_Script popup = ItemStore_Scene.Popups (manager, root.transform);
+		GameObject door = ItemStore_Scene.Door (manager, root.transform, profile);
 		Kit.Fill (manager);
+		ItemStore_Scene.Over_The_Screen (popup, door);
 	}
 
 	// A slot: child(0) bonus text, child(1) amount text, child(2) the buy button with child(0) its price

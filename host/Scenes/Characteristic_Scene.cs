@@ -44,9 +44,8 @@ public static class Characteristic_Scene {
 	};
 
 	public static void Build () {
-		GameObject canvas = Kit.Obj ("Canvas");
-
 		GameObject profile = Main_Scene.Profile ().gameObject;
+		GameObject canvas = Kit.Obj ("Canvas");
 
 		Character_Manager manager = Kit.Add<Character_Manager> (Kit.Obj ("Character_Manager", canvas.transform));
 		Transform m = manager.transform;
@@ -67,9 +66,10 @@ public static class Characteristic_Scene {
 		manager.Luck_Obj = Tree ("LUCK", Luck, manager, profile);
 
 		// Door over the screen while the scene opens and leaves, and the way back to the hub through it
-		ItemStore_Scene.Door (manager, canvas.transform, profile.GetComponent<Profile_Panel> (), true);
+		GameObject door = ItemStore_Scene.Door (manager, canvas.transform, profile.GetComponent<Profile_Panel> (), true);
 
 		Kit.Fill (manager);
+		ItemStore_Scene.Over_The_Screen (null, door);
 	}
 
 	static GameObject[] Tree (string type, object[][] slots, Character_Manager manager, GameObject profile) {

@@ -68,11 +68,12 @@ public static class Inventory_Scene {
 		detail.Sell_Button_Text = Kit.Text ("Sell_Button_Text", Kit.Button ("Sell_Button", d, inven, "Sell_Button_Popup").transform);
 
 		// Popups (Purchase_Popup's Buy_Button gets its action from the code), door with the loading tip, back button
-		ItemStore_Scene.Popups (inven, canvas);
-		ItemStore_Scene.Door (inven, canvas, profile);
+		Popup_Script popup = ItemStore_Scene.Popups (inven, canvas);
+		GameObject door = ItemStore_Scene.Door (inven, canvas, profile);
 
 		Kit.Fill (detail, "PhasicType", 5);
 		Kit.Fill (inven, "Slot_Element_Spirte", 4);
+		ItemStore_Scene.Over_The_Screen (popup, door);
 	}
 
 	static GameObject Image_Obj (string name, Transform parent) {

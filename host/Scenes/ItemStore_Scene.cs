@@ -26,9 +26,10 @@ public static class ItemStore_Scene {
 		manager.Item_Create_Prefab = Engine.Prefab ("Item_Create");
 		Kit.Add<Item_Create> (manager.Item_Create_Prefab);
 
-		Popups (manager, root.transform);
-		Door (manager, root.transform, profile);
+		Popup_Script popup = Popups (manager, root.transform);
+		GameObject door = Door (manager, root.transform, profile);
 		Kit.Fill (manager);
+		Over_The_Screen (popup, door);
 	}
 
 	// The card prefab: its Button selects the offer.
@@ -58,11 +59,17 @@ public static class ItemStore_Scene {
 		return popup;
 	}
 
+	// Drawn over the screen: the popups' backdrop with the popups over it, then the door.
+	public static void Over_The_Screen (Popup_Script popup, GameObject door) {
+		if (popup != null) Kit.Cover (popup.Popup_Panel, popup.gameObject);
+		Kit.Cover (door);
+	}
+
 	// The door a manager opens and leaves through, the loading tip on it, and the back button to the hub through it.
 	public static GameObject Door (Component manager, Transform parent, Profile_Panel profile, bool active = false) {
 		GameObject door = Kit.Obj ("Door_Obj", parent, active);
 		Kit.Wire (manager, "Door_Obj", door, "Door_Ani", Kit.Add<Animator> (door), "Loading_Text", Kit.Text ("Loading_Text", door.transform));
-		Main_Scene_Button back = Kit.Add<Main_Scene_Button> (Kit.Obj ("Main_Scene_Button"));
+		Main_Scene_Button back = Kit.Add<Main_Scene_Button> (Kit.Obj ("Main_Scene_Button", parent));
 		back.Profile_Panel = profile;
 		Kit.Wire (back, "Door_Obj", door, "Door_Ani", door.GetComponent<Animator> (), "Loading_Text", door.transform.FindChild ("Loading_Text").GetComponent<Text> ());
 		Kit.Button ("Move_Main", back.transform, back, "Move_Main");

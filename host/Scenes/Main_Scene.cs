@@ -113,6 +113,10 @@ public static class Main_Scene {
 		Kit.Add<AudioSource> (manager.Main_Audio_Prefab);
 		Kit.Button ("Exit_Killboss", manager.transform, manager, "Exit_Killboss");
 		Kit.Fill (manager);
+
+		// over the hub: the popup, then the door
+		Kit.Cover (popup);
+		Kit.Cover (door);
 	}
 
 	// A view of the screen's width whose content, nine backgrounds wide, scrolls sideways.

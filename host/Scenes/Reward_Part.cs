@@ -17,7 +17,9 @@ public static class Reward_Part {
 		reward.allSlots_Base = new System.Collections.Generic.List<GameObject> ();
 		for (int n = 0; n < 3; n++) reward.allSlots_Base.Add (Card (b, reward, box, n));
 		reward.Touch_RewardMent_Text = Kit.Text ("Touch_RewardMent_Text", box);
+		// over the cards while a picked one turns; the next pick and the way out lie over it
 		reward.Touch_Limit = Kit.Obj ("Touch_Limit", box, false);
+		Kit.Add<Kit.Screen_Cover> (reward.Touch_Limit);
 		reward.OneMore_Dia = Kit.Button ("OneMore_Dia", box, reward, "Reward_Chance_Check").gameObject;
 		reward.OneMore_Dia.SetActive (false);
 		reward.Onemore_Text = Kit.Text ("Onemore_Text", reward.OneMore_Dia.transform);
