@@ -92,7 +92,16 @@ public static class Game_Host {
 		foreach (GameObject go in Engine.Scene_Objects ())
 			if (go.activeInHierarchy && go.GetComponent<Text> () != null && !string.IsNullOrEmpty (go.GetComponent<Text> ().text))
 				Engine.Say (go.name + ": " + go.GetComponent<Text> ().text.Replace ("\n", " / "));
+		// in a battle, where the hero and the boss stand
+		foreach (string who in new[] { "Player_Colider", "Boss_Colider" }) {
+			GameObject go = GameObject.Find (who);
+			if (go != null) Engine.Say (who + ": (" + One_Decimal (go.transform.position.x) + ", " + One_Decimal (go.transform.position.y) + ")");
+		}
 		Engine.Say ("Buttons: " + string.Join (", ", Active_Buttons ().Select (x => x.name)));
+	}
+
+	static string One_Decimal (float v) {
+		return (Math.Round (v, 1) + 0).ToString ("0.0", System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public static void Main () {

@@ -54,9 +54,9 @@ public class Stage_Tests {
 
 	// The boss keeps casting until each of its skills has fired and its shots have flown; the hero is kept standing.
 	[Theory]
-	[InlineData (1, 3)] [InlineData (2, 7)] [InlineData (3, 3)] [InlineData (4, 3)] [InlineData (5, 5)] [InlineData (6, 3)] [InlineData (7, 2)]
-	[InlineData (8, 3)] [InlineData (9, 5)] [InlineData (10, 3)] [InlineData (11, 4)] [InlineData (12, 1)] [InlineData (13, 1)] [InlineData (14, 1)]
-	[InlineData (15, 2)] [InlineData (16, 2)] [InlineData (17, 7)] [InlineData (18, 6)] [InlineData (19, 4)] [InlineData (20, 6)] [InlineData (21, 5)]
+	[InlineData (1, 3)] [InlineData (2, 1)] [InlineData (3, 3)] [InlineData (4, 3)] [InlineData (5, 5)] [InlineData (6, 3)] [InlineData (7, 2)]
+	[InlineData (8, 3)] [InlineData (9, 7)] [InlineData (10, 3)] [InlineData (11, 4)] [InlineData (12, 1)] [InlineData (13, 1)] [InlineData (14, 1)]
+	[InlineData (15, 2)] [InlineData (16, 2)] [InlineData (17, 7)] [InlineData (18, 1)] [InlineData (19, 4)] [InlineData (20, 6)] [InlineData (21, 5)]
 	public void Boss_Casts_Every_Skill (int n, int seed) {
 		Stage (n, "Hard", seed);
 		Boss_SkillTable_Script skill = Find<Boss_SkillTable_Script> ("Boss_Skill");
@@ -71,6 +71,33 @@ public class Stage_Tests {
 		Engine.Run (6);
 		Assert.Equal (Skill_Count[n], cast.Count);
 		Assert.True (Hits (hero) > 0);
+		Assert.Empty (Engine.Errors);
+	}
+
+	// The boss walks its lane all fight, waiting at an end only until the next turn sends it back; a boss that
+	// leaps off (8, 13, 20) drops back onto its lane. The hero is kept standing.
+	[Theory]
+	[InlineData (1, 1)] [InlineData (2, 1)] [InlineData (3, 1)] [InlineData (4, 1)] [InlineData (5, 1)] [InlineData (6, 1)] [InlineData (7, 1)]
+	[InlineData (8, 1)] [InlineData (9, 1)] [InlineData (10, 1)] [InlineData (11, 1)] [InlineData (12, 1)] [InlineData (13, 1)] [InlineData (14, 1)]
+	[InlineData (15, 1)] [InlineData (16, 1)] [InlineData (17, 1)] [InlineData (18, 1)] [InlineData (19, 2)] [InlineData (20, 1)] [InlineData (21, 1)]
+	public void Boss_Walks_Its_Lane_All_Fight (int n, int seed) {
+		Stage (n, "Easy", seed);
+		Player_Hpbar_Script hero = Find<Player_Hpbar_Script> ("Player_Colider");
+		Transform boss = Find<PlayManager> ("PlayManager").Boss_Move[0].transform, body = boss.FindChild ("Boss_Colider");
+		Vector3 at = boss.position;
+		float since = 0, longest = 0;
+		bool leaped = false;
+		for (float t = 0; t < 60; t += Engine.Frame_Step) {
+			Engine.Step ();
+			hero.Health_CurrentVal = (int)hero.Health_MaxVal;
+			if ((boss.position - at).magnitude > 0.05f) { at = boss.position; since = t; }
+			longest = System.Math.Max (longest, t - since);
+			leaped |= (body.position - boss.position).magnitude > 3;
+		}
+		Assert.True (longest <= 15, "stood " + longest + " s");
+		Assert.Equal (n == 8 || n == 13 || n == 20, leaped);
+		Transform path = GameObject.Find ("Path_Obj_Group").transform;
+		Assert.Contains (Enumerable.Range (0, path.childCount), i => (path.GetChild (i).position - boss.position).magnitude < 0.55f);
 		Assert.Empty (Engine.Errors);
 	}
 

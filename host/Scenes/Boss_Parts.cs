@@ -21,8 +21,6 @@ public static class Boss_Parts {
 
 		Body_Parts (n);
 		Features (n);
-		// a wider foot, so a boss dropping back between the tiles lands on the path
-		b.Boss_Root.GetComponent<Collider> ().radius = 0.4f;
 	}
 
 	// Skill_Prefab of each boss: the index is the one its skills instantiate.

@@ -41,10 +41,10 @@ public partial class WayPoint_Top_Script : MonoBehaviour {
 		}else
 		if (Enum_Stage == _Stage.Stage_8) {
 			// Modify_Waypoint cuts the enemy path between tiles 35 and 36.
-			// The enemy lanes lie on top, under the points Boss 8 drops from (x -3 and 3).
-			Move_Tile_Row = 8;
+			// The enemy lanes lie on top, on the rows of whole x, under the points Boss 8 drops from (x -3 and 3).
+			Move_Tile_Row = 9;
 			Move_Tile_Path (Our_Count, false);
-			Move_Tile_Row = 0;
+			Move_Tile_Row = 1;
 			Move_Tile_Path (36 - Our_Count, false);
 			Move_Tile_Path (Ene_Count - (36 - Our_Count), false);
 		}else
