@@ -17,6 +17,6 @@ public static class Achievment_Scene {
 		manager.AchievmentPrefab = Main_Scene.Achievment_Row_Prefab ();
 		manager.Reward_Image = new Sprite[4];
 		Kit.Fill (manager, "Achiev_Mark", 4, "Achiev_Trophy", 2, "Gauge_Image", 3);
-		ItemStore_Scene.Over_The_Screen (null, door);
+		Kit.Cover (door);
 	}
 }

@@ -69,7 +69,7 @@ public static class Characteristic_Scene {
 		GameObject door = ItemStore_Scene.Door (manager, canvas.transform, profile.GetComponent<Profile_Panel> (), true);
 
 		Kit.Fill (manager);
-		ItemStore_Scene.Over_The_Screen (null, door);
+		Kit.Cover (door);
 	}
 
 	static GameObject[] Tree (string type, object[][] slots, Character_Manager manager, GameObject profile) {

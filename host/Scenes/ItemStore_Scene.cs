@@ -61,7 +61,7 @@ public static class ItemStore_Scene {
 
 	// Drawn over the screen: the popups' backdrop with the popups over it, then the door.
 	public static void Over_The_Screen (Popup_Script popup, GameObject door) {
-		if (popup != null) Kit.Cover (popup.Popup_Panel, popup.gameObject);
+		Kit.Cover (popup.Popup_Panel, popup.gameObject);
 		Kit.Cover (door);
 	}
 
