@@ -32,13 +32,13 @@ public static class Game_Host {
 			if (b == null) Engine.Say ("No button " + name);
 			else { b.onClick.Invoke (); Engine.Step (); }
 			break;
-		case "hold":
+		case "hold" when w.Length > 1:
 			Input.Held = new Vector2 (w[1] == "left" ? Screen.width / 4f : Screen.width * 3 / 4f, Screen.height / 2f);
 			Engine.Run (Number_At (w, 2));
 			Input.Held = null;
 			Engine.Step ();
 			break;
-		case "drag":
+		case "drag" when w.Length > 1:
 			// a finger that moves that far sideways over ten frames, then lifts
 			float from = Screen.width / 2f, way = (w[1] == "left" ? -1 : 1) * Number_At (w, 2);
 			for (int i = 0; i <= 10; i++) { Input.Held = new Vector2 (from + way * i / 10, Screen.height / 2f); Engine.Step (); }
