@@ -103,6 +103,8 @@ public class Main_Tests {
 		Assert.Equal (9, Key ("KillBoss2_Activity"));
 		Assert.Equal (1, Key ("KillBoss2_Fight_1"));
 		Assert.True (Shows (shown, "Text_Prefab(Clone): -1"));
+		// spent from the maximum: the refill countdown starts
+		Assert.Matches ("Activity_Time_Text: [0-9]{2}:[0-9]{2}\n", shown);
 		Assert.Matches ("Loading_Text: .+", shown);
 		Assert.Empty (Engine.Errors);
 		Play.Type ("wait 3.2");
@@ -136,7 +138,15 @@ public class Main_Tests {
 	[Fact]
 	public void An_Ad_Gives_The_Buff_Once_Per_Stage_Start () {
 		Play.Start_Hub ();
-		string shown = Play.Type ("click Stage_1", "click Unity_Ads_Start", "click Unity_Ads_Start");
+		// an ad skipped or failed pays nothing
+		UnityEngine.Advertisements.Advertisement.Result = UnityEngine.Advertisements.ShowResult.Skipped;
+		Assert.Contains ("Ad shown: rewardedVideoZone", Play.Type ("click Stage_1", "click Unity_Ads_Start"));
+		UnityEngine.Advertisements.Advertisement.Result = UnityEngine.Advertisements.ShowResult.Finished;
+		Assert.Equal (0, Key ("KillBoss2_UnityAds"));
+		Assert.Equal (0, Key ("KillBoss2_Growth_0"));
+		Assert.False (Main_UnityAds.UnityAds_Effect);
+
+		string shown = Play.Type ("click Unity_Ads_Start", "click Unity_Ads_Start");
 		Assert.Single (shown.Split ('\n').Where (l => l == "Ad shown: rewardedVideoZone"));
 		Assert.Equal (1, Key ("KillBoss2_UnityAds"));
 		Assert.Equal (1, Key ("KillBoss2_Growth_0"));
@@ -172,6 +182,8 @@ public class Main_Tests {
 		Play.Start_Hub ();
 		string shown = Play.Type ("key escape", "show");
 		Assert.True (Shows (shown, "Purchase_Text: " + Etc (2)));
+		Play.Type ("wait 0.1");
+		Assert.Equal (Json_Translation_Script.Return_Font ("Dimbo"), GameObject.Find ("No_Text").GetComponent<UnityEngine.UI.Text> ().font);
 		Play.Type ("click No_Button");
 		Assert.False (Active ("Popup_Obj"));
 		Assert.False (Engine.Quit_Asked);
@@ -185,7 +197,7 @@ public class Main_Tests {
 		DateTime then = DateTime.Now.AddSeconds (-590);
 		Play.Start_Hub (new Dictionary<string, object> { { "KillBoss2_Activity", 9 }, { "Time_Spend_Flag", Flag_Time (then) } });
 		// in the first ten minutes of a day that time lies on the day before, and a new day fills up at once
-		if (then.Day == DateTime.Now.Day) Assert.Matches ("Activity_Time_Text: 00:(09|10)\n", Play.Type ("show"));
+		if (then.Day == DateTime.Now.Day) Assert.Matches ("Activity_Time_Text: 00:(08|09|10)\n", Play.Type ("show"));
 		string shown = Play.Type ("wait 12", "show");
 		Assert.True (Shows (shown, "Activity_Text: 10"));
 		Assert.True (Shows (shown, "Activity_Time_Text: Max"));

@@ -474,10 +474,7 @@ public class ItemDetail : MonoBehaviour
             Inventory_Script.allSlots_Highrank = Inventory_Script.LoadInventory_Entire("Inven_Highrank", Create_Info, Inventory_Script.allSlots_Highrank, High_Num + 1);
 
             // slot Setup
-            if (High_Num > 0)
-            {
-                Inventory_Script.allSlots_Highrank[0].GetComponent<Slot>().Slot_Type = "Reinforce";
-            }
+            Inventory_Script.allSlots_Highrank[0].GetComponent<Slot>().Slot_Type = "Reinforce";
         }
         Inventory_Script.allSlots_Primary = Inventory_Script.LoadInventory_Entire("Inven_CombPri", "0-" + Curr_Name + "-" + Type_Text + "-" + SameGrade_Text + ";", Inventory_Script.allSlots_Primary, 1);
 
@@ -509,10 +506,7 @@ public class ItemDetail : MonoBehaviour
                 Create_Info += "2-" + Curr_Name + "-" + Type_Text + "-" + LowGrade_Text + ";";
 
                 // slot Setup
-                if (High_Num > 0)
-                {
-                    Inventory_Script.allSlots_Primary[0].GetComponent<Slot>().Slot_Type = "Reinforce";
-                }
+                Inventory_Script.allSlots_Primary[0].GetComponent<Slot>().Slot_Type = "Reinforce";
 
                 Inventory_Script.allSlots_Secondary = Inventory_Script.LoadInventory_Entire("Inven_CombSec", Create_Info, Inventory_Script.allSlots_Secondary, 3);
             }

@@ -73,12 +73,12 @@ public class Cash_Manager : MonoBehaviour
 	IEnumerator Door_Active_False()
 	{
 		yield return new WaitForSeconds(1.167f);
-		Door_Obj.SetActive(false);
+		if (!Door_Ani.GetBool("Close_The_Door")) Door_Obj.SetActive(false);	// unless a close has begun
 	}
 	
 	void Update ()
 	{
-		if (Input.GetKeyDown(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape) && !Door_Ani.GetBool("Close_The_Door"))
 		{
 			Door_Obj.SetActive(true);
 			Main_Manager.Loading_Detail_String = Json_Translation_Script.Translation_Main_Etc(UnityEngine.Random.Range(25,42));

@@ -49,13 +49,13 @@ public class Achievment_Manager : MonoBehaviour {
     
 	IEnumerator Door_Active_False() {
 		yield return new WaitForSeconds (1.167f);
-		Door_Obj.SetActive (false);
+		if (!Door_Ani.GetBool ("Close_The_Door")) Door_Obj.SetActive (false);	// unless a close has begun
 	}
 
 	// Update is called once per frame
 	void Update () {
 
-		if (Input.GetKeyDown (KeyCode.Escape)) {
+		if (Input.GetKeyDown (KeyCode.Escape) && !Door_Ani.GetBool ("Close_The_Door")) {
 			Door_Obj.SetActive (true);
 
 			Main_Manager.Loading_Detail_String = Json_Translation_Script.Translation_Main_Etc (Random.Range (25, 42));
@@ -955,7 +955,7 @@ public class Achievment_Manager : MonoBehaviour {
 					}
 				} else if (Achiev_Trophy_Value == 3) {
 					Max_Value = 120;
-					Reward_Value = 50000;
+					Reward_Value = 5000;
 					
 					if (Base_Value >= Max_Value) {
 						PlayerPrefs.SetString ("KillBoss2_" + Temp_Achiev_Mark + "_" + Temp_Achiev_Title + "_Clear", "NotReceive");
@@ -1848,7 +1848,7 @@ public class Achievment_Manager : MonoBehaviour {
 				achievment.GetComponent<Achievment_Slot>().Gauge_Image.sprite = Gauge_Image [0];				
 				achievment.GetComponent<Achievment_Slot>().Gauge_Text.text = Base_Value + "/" + Max_Value;
 				
-				One_Distance = 1.0f / Max_Value;				
+				One_Distance = Max_Value > 0 ? 1.0f / Max_Value : 0;				
 				achievment.GetComponent<Achievment_Slot>().Gauge_Image.fillAmount = Base_Value * One_Distance;				
 				achievment.GetComponent<Achievment_Slot>().Receive_Btn.onClick.RemoveAllListeners();				
 				achievment.GetComponent<Achievment_Slot> ().Receive_Btn.enabled = false;

@@ -105,12 +105,12 @@ public class Character_Manager : MonoBehaviour {
 	IEnumerator Door_Active_False()
 	{
 		yield return new WaitForSeconds(1.167f);
-		Door_Obj.SetActive(false);
+		if (!Door_Ani.GetBool("Close_The_Door")) Door_Obj.SetActive(false);	// unless a close has begun
 	}
 
 	void Update()
 	{
-		if (Input.GetKeyDown(KeyCode.Escape))
+		if (Input.GetKeyDown(KeyCode.Escape) && !Door_Ani.GetBool("Close_The_Door"))
 		{
 			Door_Obj.SetActive(true);
 			

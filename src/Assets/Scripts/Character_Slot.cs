@@ -295,7 +295,7 @@ public class Character_Slot : MonoBehaviour {
 			{
 				Charac_Name = Json_Translation_Script.Translation_Character(39);
 				Character_Detail = Json_Translation_Script.Translation_Character(49);
-				Front_Mark = "%"; Unit = Json_Translation_Script.Translation_Character(79); Back_Mark = " Sec";
+				Front_Mark = "-"; Unit = Json_Translation_Script.Translation_Character(79); Back_Mark = "%";
 			}
 			//========================//
 		}			

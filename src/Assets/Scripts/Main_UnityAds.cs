@@ -24,11 +24,13 @@ public class Main_UnityAds : MonoBehaviour {
 
 	public void Unity_Ads_Start() {
 		if (PlayerPrefs.GetInt("KillBoss2_UnityAds") == 0 && Advertisement.IsReady("rewardedVideoZone")) {		
-			Advertisement.Show("rewardedVideoZone");		
-			PlayerPrefs.SetInt("KillBoss2_Growth_0", PlayerPrefs.GetInt("KillBoss2_Growth_0") + 1);	//퀘스트수행
-			PlayerPrefs.SetInt("KillBoss2_UnityAds", 1);
-			Ad_Box_Ani.SetBool("Ad_Box_Activity",true);
-			UnityAds_Effect = true;
+			Advertisement.Show("rewardedVideoZone", new ShowOptions { resultCallback = Temp_Result => {
+				if (Temp_Result != ShowResult.Finished) return;	// a skipped or failed ad pays nothing
+				PlayerPrefs.SetInt("KillBoss2_Growth_0", PlayerPrefs.GetInt("KillBoss2_Growth_0") + 1);	//퀘스트수행
+				PlayerPrefs.SetInt("KillBoss2_UnityAds", 1);
+				Ad_Box_Ani.SetBool("Ad_Box_Activity",true);
+				UnityAds_Effect = true;
+			}});
 		}				
 	} 
 }

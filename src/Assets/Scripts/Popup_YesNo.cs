@@ -10,7 +10,7 @@ public class Popup_YesNo : MonoBehaviour
 
     void Start()
     {
-        Purchase_Yes_Text.font = Json_Translation_Script.Return_Font("Dimbo");
+        (Comment == "No" ? Purchase_No_Text : Purchase_Yes_Text).font = Json_Translation_Script.Return_Font("Dimbo");
         //Comment가 Yes나 No인지에 따라 번역결과가 달라진다.
         if (Comment == "Yes") { Purchase_Yes_Text.text = Json_Translation_Script.Translation_Main_Etc(7); }
         else if (Comment == "No") { Purchase_No_Text.text = Json_Translation_Script.Translation_Main_Etc(8); }

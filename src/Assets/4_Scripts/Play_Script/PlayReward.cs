@@ -332,7 +332,7 @@ public class PlayReward : MonoBehaviour {
 		yield return new WaitForSeconds(3.0f);
 		
 		Shuffle_Card();
-		Touch_ResultMent_Text.font = Json_Translation_Script.Return_Font("Code");
+		Touch_RewardMent_Text.font = Json_Translation_Script.Return_Font("Code");
 		Touch_RewardMent_Text.text = Json_Translation_Script.Translation_Play_Base(3);
 
 		yield return new WaitForSeconds(1.417f);
@@ -620,7 +620,7 @@ public class PlayReward : MonoBehaviour {
 	public void Touch_Limit_On()
 	{
 		Touch_Limit.SetActive(true);
-		Touch_ResultMent_Text.font = Json_Translation_Script.Return_Font("Code");
+		Touch_RewardMent_Text.font = Json_Translation_Script.Return_Font("Code");
 		Touch_RewardMent_Text.text = Json_Translation_Script.Translation_Play_Base(4);
 	}
 
@@ -657,7 +657,7 @@ public class PlayReward : MonoBehaviour {
 
 		Reward_Chance_Time++;
 		
-		Touch_ResultMent_Text.font = Json_Translation_Script.Return_Font("Code");
+		Touch_RewardMent_Text.font = Json_Translation_Script.Return_Font("Code");
 		Touch_RewardMent_Text.text = Json_Translation_Script.Translation_Play_Base(5);
 		
 		OneMore_Dia.SetActive(false);

@@ -65,11 +65,11 @@ public class Inventory : MonoBehaviour
     }
     IEnumerator Door_Active_False()
     {
-        yield return new WaitForSeconds(1.167f); Door_Obj.SetActive(false);
+        yield return new WaitForSeconds(1.167f); if (!Door_Ani.GetBool("Close_The_Door")) Door_Obj.SetActive(false); // unless a close has begun
     }
     void Update()
     {
-        if (Input.GetKeyDown(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape) && !Door_Ani.GetBool("Close_The_Door"))
         {
             Door_Obj.SetActive(true); Main_Manager.Loading_Detail_String = Json_Translation_Script.Translation_Main_Etc(UnityEngine.Random.Range(25, 42)); Loading_Text.font = Json_Translation_Script.Return_Font("Dimbo"); Loading_Text.text = Main_Manager.Loading_Detail_String;
             Door_Ani.SetBool("Close_The_Door", true); audio.PlayOneShot(Door_Close_Sound); StartCoroutine(Door_Move_Main());

@@ -426,6 +426,10 @@ public class Profile_Panel : MonoBehaviour {
 		GetComponent<AudioSource>().PlayOneShot(Flag_Sound);
 
 		PlayerPrefs.SetInt("KillBoss2_Activity", PlayerPrefs.GetInt("KillBoss2_Activity") - 1);
+		if(PlayerPrefs.GetInt("KillBoss2_Activity_Max") == PlayerPrefs.GetInt ("KillBoss2_Activity") + 1){	// spent from the maximum: the refill clock starts
+			PlayerPrefs.SetInt("Time_Spend_Flag",10000000 + int.Parse(System.DateTime.Now.ToString("dd")) * 1000000 + int.Parse(System.DateTime.Now.ToString("HH")) * 10000 + int.Parse(System.DateTime.Now.ToString("mm")) * 100 + int.Parse(System.DateTime.Now.ToString("ss")));
+			Activity_Time_Check ();
+		}
 		Entire_Value_Post ();
 		((Text)Text_Prefab.GetComponent<Text>()).color = hexColor(200f, 53f, 53f, 255f);
 		((Outline)Text_Prefab.GetComponent<Outline>()).effectColor = hexColor(45f, 6f, 6f, 255f);
@@ -474,6 +478,10 @@ public class Profile_Panel : MonoBehaviour {
 	public void Entire_Activity_Minus(int Minus_Activity)
 	{
 		PlayerPrefs.SetInt("KillBoss2_Activity", PlayerPrefs.GetInt("KillBoss2_Activity") - Minus_Activity);
+		if(PlayerPrefs.GetInt("KillBoss2_Activity_Max") > PlayerPrefs.GetInt ("KillBoss2_Activity") && PlayerPrefs.GetInt("KillBoss2_Activity_Max") <= PlayerPrefs.GetInt ("KillBoss2_Activity") + Minus_Activity){
+			PlayerPrefs.SetInt("Time_Spend_Flag",10000000 + int.Parse(System.DateTime.Now.ToString("dd")) * 1000000 + int.Parse(System.DateTime.Now.ToString("HH")) * 10000 + int.Parse(System.DateTime.Now.ToString("mm")) * 100 + int.Parse(System.DateTime.Now.ToString("ss")));
+			Activity_Time_Check ();
+		}
 		Entire_Value_Post ();
 		((Text)Text_Prefab.GetComponent<Text>()).color = hexColor(200f, 53f, 53f, 255f);
 		((Outline)Text_Prefab.GetComponent<Outline>()).effectColor = hexColor(45f, 6f, 6f, 255f);
@@ -517,7 +525,8 @@ public class Profile_Panel : MonoBehaviour {
 
 			if (cnt_600 > 0) {
 				PlayerPrefs.SetInt ("KillBoss2_Activity", PlayerPrefs.GetInt ("KillBoss2_Activity") + cnt_600);
-				PlayerPrefs.SetInt("Time_Spend_Flag",10000000 + int.Parse(System.DateTime.Now.ToString("dd")) * 1000000 + int.Parse(System.DateTime.Now.ToString("HH")) * 10000 + int.Parse(System.DateTime.Now.ToString("mm")) * 100 + int.Parse(System.DateTime.Now.ToString("ss")));
+				System.DateTime Temp_Flag_Time = System.DateTime.Now.AddSeconds (-(Flag_CoolTime_1 % 600));	// the part of an interval left over counts towards the next flag
+				PlayerPrefs.SetInt("Time_Spend_Flag",10000000 + int.Parse(Temp_Flag_Time.ToString("dd")) * 1000000 + int.Parse(Temp_Flag_Time.ToString("HH")) * 10000 + int.Parse(Temp_Flag_Time.ToString("mm")) * 100 + int.Parse(Temp_Flag_Time.ToString("ss")));
 			}
 
 			if(PlayerPrefs.GetInt ("KillBoss2_Activity") >= PlayerPrefs.GetInt ("KillBoss2_Activity_Max")){
@@ -600,6 +609,7 @@ public class Profile_Panel : MonoBehaviour {
 	void OnApplicationFocus(bool Temp_Bool){
 		if (Temp_Bool == true) {
 			CancelInvoke ("Time_OnLine");
+			FlagCheck_Time ();
 			if(PlayerPrefs.GetInt("KillBoss2_Activity_Max") <= PlayerPrefs.GetInt ("KillBoss2_Activity")){
 				Activity_Time_Text.text = "Max";
 			}else if(PlayerPrefs.GetInt("KillBoss2_Activity_Max") > PlayerPrefs.GetInt ("KillBoss2_Activity")){

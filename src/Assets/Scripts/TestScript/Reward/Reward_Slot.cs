@@ -86,7 +86,7 @@ public class Reward_Slot : MonoBehaviour
         }
         else if (Grade == WeaponGrade.Legendary)
         {
-            Vector4 color_Temp = hexColor(180f, 57f, 193f, 255f);
+            GradeName_Text.color = hexColor(180f, 57f, 193f, 255f);
             ItemSlot_Image.sprite = ItemSlot_Sprite[3];
         }
 
