@@ -108,6 +108,26 @@ public class Battle_Tests {
 		Assert.Empty (Engine.Errors);
 	}
 
+	// Health brought to exactly zero is death: the hero's opens the revive popup, the boss's wins the battle once, stage 3's cover breaks.
+	[Fact]
+	public void Zero_Health_Is_Death () {
+		Battle (null);
+		Find<Player_Hpbar_Script> ("Player_Colider").Health_CurrentVal = 0;
+		Assert.Contains ("Revive_Dia_Text: 2", Play.Type ("wait 1.2", "show"));
+		Application.LoadLevel ("KillBoss2_Play_Stage0");
+		Play.Type ("wait 0.1");
+		Find<Enemy_Hpbar_Script> ("Boss_Colider").Health_CurrentVal = 0;
+		Play.Type ("wait 4");
+		Assert.True (Find<PlayManager> ("PlayManager").Game_Victory);
+		Assert.Equal (1, PlayerPrefs.GetInt ("KillBoss2_Fight_0"));
+		Application.LoadLevel ("KillBoss2_Play_Stage3");
+		Play.Type ("wait 0.1");
+		Find<Etc_Hpbar_Script> ("Cover").Health_CurrentVal = 0;
+		Play.Type ("wait 0.1");
+		Assert.Null (GameObject.Find ("Cover"));
+		Assert.Empty (Engine.Errors);
+	}
+
 	// The boss's attacks on the standing hero: the barrier takes them, the armor's defense cuts them, a dodge misses.
 	[Theory]
 	[InlineData (50, 5, 0, 0, 0)]		// barrier up while standing: no HP lost

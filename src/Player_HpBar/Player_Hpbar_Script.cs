@@ -179,7 +179,7 @@ public class Player_Hpbar_Script : MonoBehaviour {
 			this.Health_CurrentVal = (int)this.Health_MaxVal;
 		}
 
-		if (this.Health_CurrentVal < 0) {
+		if (this.Health_CurrentVal <= 0) {
 			this.Health_CurrentVal = 0;
 
 			//사망....동작...

@@ -116,7 +116,10 @@ public class Enemy_Hpbar_Script : MonoBehaviour
         }
 
 
-        Damage_Apply();
+        if (Damage_Apply != null)
+        {
+            Damage_Apply();
+        }
     }
 
     private void Unit_MiniBar()
@@ -131,11 +134,12 @@ public class Enemy_Hpbar_Script : MonoBehaviour
 
     private void Ene_MaxHp_Damage_Apply()
     {
-        if (Health_CurrentVal < 0)
+        if (Health_CurrentVal <= 0)
         {
             Health_CurrentVal = 0;
             if (Enum_Unit == _Unit.Boss)
             {
+                Damage_Apply -= Ene_MaxHp_Damage_Apply;
                 PlayManager Temp_PlayManager = GameObject.Find("PlayManager").GetComponent<PlayManager>();
                 Temp_PlayManager.Game_Victory = true;
                 Temp_PlayManager.Game_Finish_Method(); Destroy(HpBar_Prefab_Instantiate);

@@ -73,7 +73,7 @@ public class Etc_Hpbar_Script : MonoBehaviour
 
     private void Ene_MaxHp_Damage_Apply()
     {
-        if (Health_CurrentVal < 0)
+        if (Health_CurrentVal <= 0)
         {
             Health_CurrentVal = 0;
             Destroy(HpBar_Prefab_Instantiate);
