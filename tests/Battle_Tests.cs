@@ -169,6 +169,20 @@ public class Battle_Tests {
 		Assert.Empty (Engine.Errors);
 	}
 
+	// A skill flies on past the boss: the boss's defense cuts its hit there, not the damage it carries on.
+	[Fact]
+	public void Skill_Keeps_Its_Damage_Past_The_Boss () {
+		Play.Start_Hub (new Dictionary<string, object> { ["CharacterAttack of beginner"] = 1, ["Attack of beginner Value"] = 150 });
+		Application.LoadLevel ("KillBoss2_Play_Stage1");
+		Random.Source = new System.Random (1);
+		Play.Type ("wait 3", "click Skill_Button");
+		Player_AttackPrefab_Script skill = Find<Player_AttackPrefab_Script> ("Attack_of_beginner(Clone)");
+		Play.Type ("wait 1");
+		Assert.Equal (Stage_Table.Boss_Health (1) - 14, Find<Enemy_Hpbar_Script> ("Boss_Colider").Health_CurrentVal);
+		Assert.Equal (15, skill.Attack_Damage);
+		Assert.Empty (Engine.Errors);
+	}
+
 	[Fact]
 	public void Hero_Wears_The_Equipped_Gear () {
 		Battle (new Dictionary<string, object> { ["KillBoss2_Sword_ItemName"] = "No_4", ["KillBoss2_Shield_ItemName"] = "No_2", ["KillBoss2_Armor_ItemName"] = "No_3" });

@@ -53,11 +53,12 @@ public class Player_AttackPrefab_Script : MonoBehaviour {
 		if(other.gameObject.CompareTag("Enemy_Tag")) {
 		Target_Obj = other.gameObject;
         int Random_Value = Random.Range(0, 101);
+        int Hit_Damage = Attack_Damage;
         if (Player_Hpbar_Script.Understanding_Index < Random_Value) {
-            Attack_Damage = (int)(Attack_Damage * Target_Obj.GetComponent<Enemy_Hpbar_Script>().Enemy_Defense);
+            Hit_Damage = (int)(Attack_Damage * Target_Obj.GetComponent<Enemy_Hpbar_Script>().Enemy_Defense);
         }
-        Target_Obj.GetComponent<Enemy_Hpbar_Script>().Health_CurrentVal -= Attack_Damage;
-        Target_Obj.GetComponent<Enemy_Hpbar_Script>().Damage_Text_Value = Attack_Damage.ToString("N0");
+        Target_Obj.GetComponent<Enemy_Hpbar_Script>().Health_CurrentVal -= Hit_Damage;
+        Target_Obj.GetComponent<Enemy_Hpbar_Script>().Damage_Text_Value = Hit_Damage.ToString("N0");
             if (!Big_Text) {
 		    Target_Obj.GetComponent<Enemy_Hpbar_Script>().Effect_Text_Create("Damage");
             }
