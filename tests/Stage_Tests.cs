@@ -155,6 +155,18 @@ public class Stage_Tests {
 		Assert.Empty (Engine.Errors);
 	}
 
+	// A heal on an enemy without a shadow bar (stage 10's bridge) shows its text as the boss's does.
+	[Fact]
+	public void Heal_Shows_On_An_Enemy_Without_A_Shadow_Bar () {
+		Stage (10, "Hard", 1);
+		Enemy_Hpbar_Script bridge = Find<Enemy_Hpbar_Script> ("Bridge");
+		bridge.Potion_Text_Value = "5";
+		bridge.Effect_Text_Create ("Potion");
+		Assert.Contains ("Bridge_Potion_Text(Clone): 5", Play.Type ("show"));
+		Assert.Same (Find<Enemy_Hpbar_Script> ("Boss_Colider").Canvas_Parent_Obj.transform, GameObject.Find ("Bridge_Potion_Text(Clone)").transform.parent);
+		Assert.Empty (Engine.Errors);
+	}
+
 	// Each stage feature acts while the hero holds left or right (or waits) for so many seconds.
 	[Theory]
 	[InlineData (5, "Smog", "wait 8")]

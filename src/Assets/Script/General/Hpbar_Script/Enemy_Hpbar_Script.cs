@@ -233,7 +233,10 @@ public class Enemy_Hpbar_Script : MonoBehaviour
             Text_Instantiate = Instantiate(Potion_Text_Prefab, Transform_This_Obj.position + new Vector3(-100, 0, 0), Quaternion.Euler(0, 0, 0)) as GameObject;
             Text_Instantiate.GetComponent<Text>().text = Potion_Text_Value;
             Unit_ImpactColor("Blue");
-            HpBar_UI_Controll_Shadow.fillAmount = Health_CurrentVal_Shadow = Health_CurrentVal * Health_MaxValue_ControllType;
+            if (HpBar_UI_Controll_Shadow != null)
+            {
+                HpBar_UI_Controll_Shadow.fillAmount = Health_CurrentVal_Shadow = Health_CurrentVal * Health_MaxValue_ControllType;
+            }
             if (Boss_Potion_Sound != null)
             {
                 audio.PlayOneShot(Boss_Potion_Sound);
