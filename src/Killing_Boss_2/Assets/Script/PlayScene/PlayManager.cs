@@ -252,6 +252,9 @@ public class PlayManager : MonoBehaviour {
 	public void Game_Finish_Method() {
 		// Invoke Method 취소 후 
 		CancelInvoke("PlayTime_Method");
+		// 부활 모달창과 남은 시간 체크도 종료
+		CancelInvoke("Reamin_Time_Check");
+		Restart_Popup_Obj.SetActive(false);
 		// 시간 잔여에 대한 남은 시간 기입
 		PlayTime_Copy = (PlayTime_Val*100)/PlayTime_Copy;
 		
