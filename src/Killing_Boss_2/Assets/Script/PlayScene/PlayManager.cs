@@ -218,11 +218,11 @@ public class PlayManager : MonoBehaviour {
 			// 모달창 off
 			Restart_Popup_Obj.SetActive(false);
 			
-			// Boss의 움직임, 충돌, 스킬 다시 활성화
+			// Boss의 움직임, 충돌 다시 활성화 - 스킬은 BossAttackDelayTime 후 활성화
 			for(int a=0; a<Boss_Move.Length; a++) {
 				Boss_Move[a].GetComponent<Entire_Enemy_Move>().enabled = true;
 				Boss_Move[a].transform.FindChild("Boss_Colider").gameObject.GetComponent<CapsuleCollider>().enabled = true;
-				Boss_Skill[a].GetComponent<Boss_SkillTable_Script>().enabled = true;
+				Boss_Skill[a].GetComponent<Boss_SkillTable_Script>().enabled = false;
 			}
 			
 			// 플레이어 움직임과 충돌 재활성화
@@ -243,8 +243,9 @@ public class PlayManager : MonoBehaviour {
 	#region Boss 공격의 재활성화 딜레이 시간
 	private IEnumerator BossAttackDelayTime() {
 		yield return new WaitForSeconds(3f);
-		for(int Temp_x=0; Temp_x<(Boss_Skill.Length-1); Temp_x++)
-		   Boss_Skill[Temp_x].GetComponent<Boss_SkillTable_Script>().enabled = true;
+		// 그 사이 게임이 끝났거나 다시 사망해 보스가 멈췄다면 스킬도 멈춘 채로 둠
+		for(int Temp_x=0; Temp_x<Boss_Skill.Length; Temp_x++)
+		   Boss_Skill[Temp_x].GetComponent<Boss_SkillTable_Script>().enabled = Boss_Move[Temp_x].GetComponent<Entire_Enemy_Move>().enabled;
 	}
 	#endregion
 	
