@@ -52,7 +52,7 @@ public class Player_AttackPrefab_Script : MonoBehaviour {
     void OnTriggerEnter(Collider other)	{
 		if(other.gameObject.CompareTag("Enemy_Tag")) {
 		Target_Obj = other.gameObject;
-        int Random_Value = Random.Range(0, 101);
+        int Random_Value = Random.Range(1, 101);
         int Hit_Damage = Attack_Damage;
         if (Player_Hpbar_Script.Understanding_Index < Random_Value) {
             Hit_Damage = (int)(Attack_Damage * Target_Obj.GetComponent<Enemy_Hpbar_Script>().Enemy_Defense);

@@ -139,7 +139,7 @@ public class Player_AttackTable_Script : MonoBehaviour {
        }
 
 		// 크리티컬 확률 드렀는지 안드렀는지 체크
-		int TempRandom = Random.Range(0,101);
+		int TempRandom = Random.Range(0,100);
 		// 크리티컬 확률 검증
 		if(Critical_Chance <= TempRandom) AttackSpirit_Instantiate.GetComponent<Player_AttackPrefab_Script>().Attack_Damage 
 		= Attack_Damage + Player_Hpbar_Script.Life_and_Death_AddDamge + PlayEtc_Pot_Com_Ski_Script.Combo_AddDamage;
