@@ -272,8 +272,8 @@ public class Player_Hpbar_Script : MonoBehaviour {
 			//피격 이펙트
 			int Temp_float = Random.Range (0, 3);
 			this.Player_Hit_Ani.SetBool ("Camera_Shake_1",false);//초기화
-			this.Player_Hit_Ani.SetBool ("Camera_Shake_1",false);//초기화
-			this.Player_Hit_Ani.SetBool ("Camera_Shake_1",false);//초기화
+			this.Player_Hit_Ani.SetBool ("Camera_Shake_2",false);//초기화
+			this.Player_Hit_Ani.SetBool ("Camera_Shake_3",false);//초기화
 			if (Temp_float == 0) {
 				this.Player_Hit_Ani.SetBool ("Camera_Shake_1",true);//카메라 효과
 			}else if (Temp_float == 1) {
