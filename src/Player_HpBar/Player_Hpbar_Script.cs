@@ -257,6 +257,7 @@ public class Player_Hpbar_Script : MonoBehaviour {
 		this.Barrier_CurrentVal = (int)this.Barrier_MaxValue_Load;
 		this.Barrier_Bool = true;
 		this.Player_Barrier_ani.SetBool ("Barrier_Repair",true);//보호막 재생성 부울값
+		CancelInvoke ("Barrier_Recovery_Method");//보호막 초당 회복..
 		InvokeRepeating ("Barrier_Recovery_Method", 1.0f,  1.0f);//보호막 초당 회복..
 		this.Shield_Obj.SetActive (true);//방어막 활성화..
 	}
