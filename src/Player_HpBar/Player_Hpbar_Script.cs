@@ -215,6 +215,9 @@ public class Player_Hpbar_Script : MonoBehaviour {
 		//보호막 관련....
 		Barrier_MaxValue_Load = (PlayerPrefs.GetInt ("KillBoss2_Shield_Shield") + PlayerPrefs.GetInt ("KillBoss2_Value_Shield"));//체력의 수치를 여기서 변경할 것!!
 		Health_MaxVal = (PlayerPrefs.GetInt ("KillBoss2_Armor_Fitness") + PlayerPrefs.GetInt ("KillBoss2_Value_Fitness"));//체력의 수치를 여기서 변경할 것!!
+		if (Main_UnityAds.UnityAds_Effect) {
+			this.Health_MaxVal =(int)( Health_MaxVal * 1.2f);//체력 20% 상승 
+		}
 
 		Barrier_CurrentVal = (int)Barrier_MaxValue_Load;
 		Health_CurrentVal = 1;
