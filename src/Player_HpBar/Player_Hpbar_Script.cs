@@ -286,6 +286,7 @@ public class Player_Hpbar_Script : MonoBehaviour {
 				this.Player_Hit_Ani.SetBool ("Camera_Shake_3",true);//카메라 효과
 			}
 			this.Health_CurrentVal_Shadow = this.Health_CurrentVal * this.Health_MaxValue_ControllType ;
+			CancelInvoke ("HealthBar_Delay_Method");//이전 감소는 새로 시작..
 			InvokeRepeating ("HealthBar_Delay_Method", 0.5f,  0.02f);//힐바 초당 감소...
 			//사운드
 			audio.PlayOneShot (Player_Damge_Sound);

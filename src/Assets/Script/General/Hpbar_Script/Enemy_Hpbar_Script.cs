@@ -206,6 +206,7 @@ public class Enemy_Hpbar_Script : MonoBehaviour
             if(HpBar_UI_Controll_Shadow != null)
             {
                 Health_CurrentVal_Shadow = Health_CurrentVal * Health_MaxValue_ControllType;
+                CancelInvoke("HealthBar_Delay_Method");
                 InvokeRepeating("HealthBar_Delay_Method", 1.5f, 0.02f);
             }
             if(Boss_Damge_Sound != null)
@@ -221,6 +222,7 @@ public class Enemy_Hpbar_Script : MonoBehaviour
             if (HpBar_UI_Controll_Shadow != null)
             {
                 Health_CurrentVal_Shadow = Health_CurrentVal * Health_MaxValue_ControllType;
+                CancelInvoke("HealthBar_Delay_Method");
                 InvokeRepeating("HealthBar_Delay_Method", 1.5f, 0.02f);
             }
             if (Boss_Damge_Sound != null)
