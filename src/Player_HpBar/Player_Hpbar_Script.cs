@@ -389,9 +389,14 @@ public class Player_Hpbar_Script : MonoBehaviour {
 	}
 
 	//스킬 - 지속 데미지
+	Coroutine Continue_Coroutine;
 	public void Continue_Method(float Temp_float){
+		CancelInvoke ("Continue_Damage");//이전 지속 데미지는 새로 시작..
 		InvokeRepeating ("Continue_Damage", 0.5f, 0.5f);
-		StartCoroutine (Continue_DelayTime(Temp_float));
+		if (Continue_Coroutine != null) {
+			StopCoroutine (Continue_Coroutine);
+		}
+		Continue_Coroutine = StartCoroutine (Continue_DelayTime(Temp_float));
 	}
 	void Continue_Damage(){
 		Health_CurrentVal = (int)(Health_CurrentVal - Extra_Damage);
