@@ -167,6 +167,40 @@ public class Stage_Tests {
 		Assert.Empty (Engine.Errors);
 	}
 
+	// While a stun lasts the hero stands: a second stun, a slow or a bounce ending first, or letting go after a run
+	// do not move him; when it ends he runs again with his dash effects.
+	[Fact]
+	public void Stun_Holds_The_Hero_Until_It_Ends () {
+		Stage (1, "Hard", 1);
+		Entire_Player_Move move = Find<Entire_Player_Move> ("Player_Obj_Group");
+		GameObject left = move.Accel_LeftAni, right = move.Accel_RightAni;
+		move.Stun_Method (1);
+		Engine.Run (0.5f);
+		move.Stun_Method (1);
+		Engine.Run (1.5f);
+		Assert.Same (left, move.Accel_LeftAni);
+		Assert.Same (right, move.Accel_RightAni);
+
+		move.Stun_Method (2);
+		move.Slow_Method (0.5f);
+		Engine.Run (0.7f);
+		Assert.Equal (0, move.TrapMove_Speed);
+		move.Elasticity_Method ();
+		Engine.Run (0.4f);
+		Assert.Equal (0, move.TrapMove_Speed);
+		Engine.Run (1);
+		Assert.Equal (1, move.TrapMove_Speed);
+
+		Input.Held = new Vector2 (Screen.width, 0);
+		Engine.Run (2);
+		move.Stun_Method (1);
+		Input.Held = null;
+		Vector3 at = move.transform.position;
+		Engine.Run (0.8f);
+		Assert.True ((move.transform.position - at).magnitude < 0.001f, "slid " + (move.transform.position - at).magnitude);
+		Assert.Empty (Engine.Errors);
+	}
+
 	// Each stage feature acts while the hero holds left or right (or waits) for so many seconds.
 	[Theory]
 	[InlineData (5, "Smog", "wait 8")]

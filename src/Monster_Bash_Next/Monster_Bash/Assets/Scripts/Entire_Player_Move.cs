@@ -38,6 +38,8 @@ public class Entire_Player_Move : MonoBehaviour {
 	Coroutine Slow_Coroutine;
 	Coroutine Stun_Coroutine;
 	Coroutine Curse_Coroutine;
+	GameObject Temp_Accel_LeftAni;
+	GameObject Temp_Accel_RightAni;
 	public static float Tocuh_KeyIn;
 
 	public Animator Player_Ani;
@@ -106,9 +108,9 @@ public class Entire_Player_Move : MonoBehaviour {
 			Left_SpriteRenderer.color = hexColor (255, 255, 255, 160);
 			Right_SpriteRenderer.color = hexColor (255, 255, 255, 160);
 			if (Right_Bool && Accel_Val != -0.3f) {
-				Transform_This_Obj.Translate (RightMove_Vector3 * 1.5f * Accel_Val * Time.deltaTime);
+				Transform_This_Obj.Translate (RightMove_Vector3 * 1.5f * Accel_Val * TrapMove_Speed * Time.deltaTime);
 			} else if(Left_Bool && Accel_Val != -0.3f){
-				Transform_This_Obj.Translate (LeftMove_Vector3 * 1.5f * Accel_Val * Time.deltaTime);
+				Transform_This_Obj.Translate (LeftMove_Vector3 * 1.5f * Accel_Val * TrapMove_Speed * Time.deltaTime);
 			}
 		}
 	}
@@ -378,7 +380,7 @@ public class Entire_Player_Move : MonoBehaviour {
 	IEnumerator Slow_DelayTime(float Temp_float){
 		TrapMove_Speed = 0.2f;
 		yield return new WaitForSeconds (Temp_float);
-		TrapMove_Speed = 1;
+		TrapMove_Speed = Stun_Coroutine != null ? 0 : 1;
 		Slow_Coroutine = null;
 	}
 	public void Stun_Method(float Temp_float)
@@ -386,6 +388,8 @@ public class Entire_Player_Move : MonoBehaviour {
 		if (Stun_Coroutine != null) {
 			StopCoroutine (Stun_Coroutine);
 			TrapMove_Speed = 0;
+			Accel_LeftAni = Temp_Accel_LeftAni;
+			Accel_RightAni = Temp_Accel_RightAni;
 		}
 		Stun_Coroutine = StartCoroutine (Stun_DelayTime (Temp_float));
 	}
@@ -402,9 +406,9 @@ public class Entire_Player_Move : MonoBehaviour {
 		Player_AttackTable_Script.enabled = false;
 		Entire_AutoLook.enabled = false;
 		Player_Hpbar_Script.Barrier_Bool = false;
-		GameObject Temp_Accel_LeftAni = Accel_LeftAni;
+		Temp_Accel_LeftAni = Accel_LeftAni;
 		Accel_LeftAni = null;
-		GameObject Temp_Accel_RightAni = Accel_RightAni;
+		Temp_Accel_RightAni = Accel_RightAni;
 		Accel_RightAni = null;
 
 		yield return new WaitForSeconds (Temp_float);
@@ -452,6 +456,6 @@ public class Entire_Player_Move : MonoBehaviour {
 		TrapMove_Speed = -2;
 		Accel_Val = 0;
 		yield return new WaitForSeconds (0.2f);
-		TrapMove_Speed = 1;
+		TrapMove_Speed = Stun_Coroutine != null ? 0 : 1;
 	}
 }
