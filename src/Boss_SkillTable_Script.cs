@@ -12,10 +12,12 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 
 			int[] Boss16_Skill_5_Arr = new int[3];
 			Boss16_Skill_5_Arr[0] = Random.Range(0, 12);
+			Boss16_Skill_5_Arr[1] = Random.Range(0, 12);
 			while(Boss16_Skill_5_Arr[0] == Boss16_Skill_5_Arr[1])
 			{
 				Boss16_Skill_5_Arr[1] = Random.Range(0, 12);
 			}
+			Boss16_Skill_5_Arr[2] = Random.Range(0, 12);
 			while(Boss16_Skill_5_Arr[0] == Boss16_Skill_5_Arr[2] || Boss16_Skill_5_Arr[1] == Boss16_Skill_5_Arr[2])
 			{
 				Boss16_Skill_5_Arr[2] = Random.Range(0, 12);
@@ -372,7 +374,7 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 			Skill_Dir_Qua.eulerAngles = new Vector3(0.0f, 0.0f, Skill_EngleVal);
 			Skill_Instantiate = Instantiate(Skill_Prefab_Copy, Transform_This_Obj.position + Transform_Boss_Colider.localRotation * Weapon_Position, Transform_This_Obj.rotation * Skill_Dir_Qua) as GameObject;
 			
-			int int_Rand = Random.Range(0, 3);
+			int int_Rand = Random.Range(0, 4);
 			if(int_Rand == 0)
 			{
 				Skill_Instantiate.GetComponent<Boss_SkillPrefab_Script>().Target_Trans = Map_Tile.Move_Tile_Num[5].transform;				
@@ -401,14 +403,17 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 			
 			int[] Boss18_Skill_3_Arr = new int[4];
 			Boss18_Skill_3_Arr[0] = Random.Range(0, 14);
+			Boss18_Skill_3_Arr[1] = Random.Range(0, 14);
 			while(Boss18_Skill_3_Arr[0] == Boss18_Skill_3_Arr[1])
 			{
 				Boss18_Skill_3_Arr[1] = Random.Range(0, 14);
 			}
+			Boss18_Skill_3_Arr[2] = Random.Range(0, 14);
 			while(Boss18_Skill_3_Arr[0] == Boss18_Skill_3_Arr[2] || Boss18_Skill_3_Arr[1] == Boss18_Skill_3_Arr[2])
 			{
 				Boss18_Skill_3_Arr[2] = Random.Range(0, 14);
 			}
+			Boss18_Skill_3_Arr[3] = Random.Range(0, 14);
 			while(Boss18_Skill_3_Arr[0] == Boss18_Skill_3_Arr[3] || Boss18_Skill_3_Arr[1] == Boss18_Skill_3_Arr[3] || Boss18_Skill_3_Arr[2] == Boss18_Skill_3_Arr[3])
 			{
 				Boss18_Skill_3_Arr[3] = Random.Range(0, 14);

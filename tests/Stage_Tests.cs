@@ -56,7 +56,7 @@ public class Stage_Tests {
 	[Theory]
 	[InlineData (1, 3)] [InlineData (2, 1)] [InlineData (3, 3)] [InlineData (4, 3)] [InlineData (5, 5)] [InlineData (6, 3)] [InlineData (7, 2)]
 	[InlineData (8, 3)] [InlineData (9, 7)] [InlineData (10, 3)] [InlineData (11, 4)] [InlineData (12, 1)] [InlineData (13, 1)] [InlineData (14, 1)]
-	[InlineData (15, 2)] [InlineData (16, 2)] [InlineData (17, 7)] [InlineData (18, 1)] [InlineData (19, 4)] [InlineData (20, 6)] [InlineData (21, 5)]
+	[InlineData (15, 2)] [InlineData (16, 2)] [InlineData (17, 7)] [InlineData (18, 2)] [InlineData (19, 4)] [InlineData (20, 6)] [InlineData (21, 5)]
 	public void Boss_Casts_Every_Skill (int n, int seed) {
 		Stage (n, "Hard", seed);
 		Boss_SkillTable_Script skill = Find<Boss_SkillTable_Script> ("Boss_Skill");
@@ -164,6 +164,33 @@ public class Stage_Tests {
 		bridge.Effect_Text_Create ("Potion");
 		Assert.Contains ("Bridge_Potion_Text(Clone): 5", Play.Type ("show"));
 		Assert.Same (Find<Enemy_Hpbar_Script> ("Boss_Colider").Canvas_Parent_Obj.transform, GameObject.Find ("Bridge_Potion_Text(Clone)").transform.parent);
+		Assert.Empty (Engine.Errors);
+	}
+
+	// Boss 16's skill 5 throws at three different tiles, boss 18's skill 3 strikes four: each volley picks its tiles
+	// at random, the first tile no more often than any other. The hero is kept standing.
+	[Theory]
+	[InlineData (16, "Boss16_Skill_4(Clone)", 2)]
+	[InlineData (18, "Boss18_Skill_2(Clone)", 1)]
+	public void Boss_Volleys_Pick_Their_Tiles_At_Random (int n, string shot, int seed) {
+		Stage (n, "Hard", seed);
+		Player_Hpbar_Script hero = Find<Player_Hpbar_Script> ("Player_Colider");
+		Vector3 first = Find<Boss_SkillTable_Script> ("Boss_Skill").Map_Tile.Move_Tile_Num[0].transform.position;
+		HashSet<GameObject> seen = new HashSet<GameObject> ();
+		int volleys = 0, on_first = 0;
+		for (float t = 0; t < 115 && volleys < 3; t += Engine.Frame_Step) {
+			Engine.Step ();
+			hero.Health_CurrentVal = (int)hero.Health_MaxVal;
+			List<Vector3> at = Engine.Scene_Objects ().Where (o => o.name == shot && seen.Add (o)).Select (o => {
+				Boss_SkillPrefab_Script s = o.GetComponent<Boss_SkillPrefab_Script> ();
+				return s.Target_Trans != null ? s.Target_Trans.position : o.transform.position;
+			}).ToList ();
+			if (at.Count == 0) continue;
+			volleys++;
+			if (at.Any (p => (p - first).magnitude < 0.05f)) on_first++;
+		}
+		Assert.True (volleys >= 2, volleys + " volleys");
+		Assert.True (on_first < volleys, on_first + " of " + volleys + " volleys on the first tile");
 		Assert.Empty (Engine.Errors);
 	}
 
