@@ -518,7 +518,7 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 		
 		GameObject Skill_Instantiate_Serve = null;
 		Skill_Instantiate_Serve = Instantiate(Skill_Prefab[5], Temp_Obj.transform.position, Quaternion.identity) as GameObject;
-		Skill_Instantiate_Serve.GetComponent<Boss_SkillPrefab_Script>().Target_Trans = Skill_Instantiate.transform;
+		Skill_Instantiate_Serve.GetComponent<Boss_SkillPrefab_Script>().Target_Trans = Temp_Obj.transform;
 	}//IEnumerator IEnum_Boss18_Skill_5() End
 	#endregion //Boss18 End
 	
