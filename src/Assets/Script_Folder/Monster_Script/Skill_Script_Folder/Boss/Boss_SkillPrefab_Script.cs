@@ -657,7 +657,7 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 					Boss_Skill_Ani.SetBool("Prefab_Hit",true);
 				}
 
-				if(SkillDestory_Prefab != null)
+				if(SkillDestory_Prefab != null && Skill_DestoryHp_Value > 0)
 				{
 					Instantiate(SkillDestory_Prefab, Transform_This_Obj.position, Transform_This_Obj.rotation);
 				}
