@@ -14,7 +14,7 @@ public class Boss_SkillEffect_Script : MonoBehaviour {
 		Transform_This_Obj= this.gameObject.GetComponent<Transform> ();
 	}
 	void Update () {
-		Transform_This_Obj.position = Target_Trans.position + (Target_Trans.localRotation * (this.Move_Vector3)); 
+		Transform_This_Obj.position = Target_Trans.position + (Target_Trans.rotation * (this.Move_Vector3)); 
 		Transform_This_Obj.rotation = Target_Trans.rotation ;
 	}
 	IEnumerator SustainmentTime(float Temp_Float){//지속시간
