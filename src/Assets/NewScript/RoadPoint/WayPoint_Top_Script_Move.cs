@@ -82,8 +82,10 @@ public partial class WayPoint_Top_Script : MonoBehaviour {
 		List<int> Cell = null;
 		if (Loop)
 			Cell = Move_Tile_Ring (Count);
-		if (Cell == null)
+		if (Cell == null) {
 			Cell = Move_Tile_Line (Count);
+			Loop = false;	// laid open: its ends are no neighbours
+		}
 
 		for (int k = 0; k < Count; k++) {
 			if (Cell [k] < 0)
