@@ -481,7 +481,7 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 		if (other.gameObject.tag == ("Player_Tag") && Tag_On == "Base")  // 스킬 파괴 기본 설정
 		{
 			Tagged_Obj = other.gameObject;
-			int Dodge_Chance = Random.Range(0, 101);
+			int Dodge_Chance = Random.Range(0, 100);
 
 			if(Player_Hpbar_Script.Dodge_Chance <= Dodge_Chance && !Player_Hpbar_Script.Detection_bool)
 			{			
