@@ -127,7 +127,7 @@ namespace UnityEngine {
 		static T Get<T> (string key) { object v; return Values.TryGetValue (key, out v) && v is T ? (T)v : default (T); }
 		static void Set (string key, object value) { Values[key] = value; dirty = true; }
 
-		public static int GetInt (string key) { return Get<int> (key); }
+		public static int GetInt (string key, int defaultValue = 0) { object v; return Values.TryGetValue (key, out v) && v is int ? (int)v : defaultValue; }
 		public static float GetFloat (string key) { object v; return Values.TryGetValue (key, out v) && v is int ? (int)v : Get<float> (key); }
 		public static string GetString (string key) { return Get<string> (key) ?? ""; }
 		public static void SetInt (string key, int value) { Set (key, value); }

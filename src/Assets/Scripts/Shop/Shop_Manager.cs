@@ -114,6 +114,7 @@ public class Shop_Manager : MonoBehaviour {
 		                   + int.Parse(System.DateTime.Now.ToString("HH")) * 10000
 		                   + int.Parse(System.DateTime.Now.ToString("mm")) * 100
 		                   + int.Parse(System.DateTime.Now.ToString("ss")));
+		PlayerPrefs.SetInt("ResetItem_Day", int.Parse(System.DateTime.Now.ToString("MMdd")));
 
 		Select_Icon.SetActive(false);
 		Buy_Button.SetActive(false);
@@ -569,8 +570,9 @@ public class Shop_Manager : MonoBehaviour {
 
 		
 		int Temp_DevideOver = Temp_Devide / 1800;		
+		int Today = int.Parse(System.DateTime.Now.ToString("MMdd"));	// a save without the day counts as today's
 		
-		if(Temp_DevideOver > 0)
+		if(Temp_DevideOver > 0 || PlayerPrefs.GetInt("ResetItem_Day", Today) != Today)
 		{
 			Reset_Item();
 
