@@ -437,7 +437,7 @@ public partial class Boss_SkillTable_Script : MonoBehaviour
 			Skill_Instantiate = Instantiate(Skill_Prefab_Copy, Transform_This_Obj.position + Transform_Boss_Colider.localRotation * Weapon_Position, Transform_This_Obj.rotation * Skill_Dir_Qua) as GameObject;
 
 			Skill_Instantiate.GetComponent<Boss_SkillEffect_Script>().Target_Trans = Transform_This_Obj.parent.transform;
-			Skill_Instantiate.transform.FindChild("Prefab_Serve").gameObject.GetComponent<Enemy_Hpbar_Script>().Canvas_Parent_Obj = GameObject.Find("Canvas_Parent") as GameObject;
+			Skill_Instantiate.transform.FindChild("Prefab_Serve").gameObject.GetComponent<Enemy_Hpbar_Script>().Canvas_Parent_Obj = GameObject.Find("Canvas_Parent");
 		}
 	}
 
@@ -495,15 +495,13 @@ public partial class Boss_SkillTable_Script : MonoBehaviour
 		{
 			Skill_Rate_Time = Time.timeSinceLevelLoad + Skill_Rate_Val;
 
-            int Num;
             int[] Num_Save = new int[3];
 
             while(Num_Save[0] == Num_Save[1] || Num_Save[1] == Num_Save[2] || Num_Save[0] == Num_Save[2])
             {
 				for (int i = 0; i < 3; i++)
 				{
-					Num = Random.Range(0, 8);
-					Num_Save[i] = Num;
+					Num_Save[i] = Random.Range(0, 8);
 				}
             }
 
