@@ -358,9 +358,9 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 		
 		yield return new WaitForSeconds(Temp_Float);
 		
-		float Boss5_Skill_3_Random = Random.Range(-5.0f, 5.0f);
+		float Boss18_Skill_1_Random = Random.Range(-5.0f, 5.0f);
 		
-		Skill_Dir_Qua.eulerAngles = new Vector3(0.0f, 0.0f, Skill_EngleVal + Boss5_Skill_3_Random);
+		Skill_Dir_Qua.eulerAngles = new Vector3(0.0f, 0.0f, Skill_EngleVal + Boss18_Skill_1_Random);
 		Skill_Instantiate = Instantiate(Skill_Prefab_Copy, Transform_This_Obj.position + Transform_Boss_Colider.localRotation * Weapon_Position, Transform_This_Obj.rotation * Skill_Dir_Qua) as GameObject;
 		
 	}//IEnumerator IEnum_Boss18_Skill_1() End
