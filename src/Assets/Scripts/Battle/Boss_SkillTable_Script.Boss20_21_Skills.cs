@@ -144,64 +144,58 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
         while (Random_Pos[0] == Random_Pos[1]) {
             Random_Pos[1] = Random.Range(0, 8);
         }
-        {
-            for (int i = 0; i < 2; i++) {
-                if (Random_Pos[i] == 0) {
-                    Temp_TileNum = 1;
-                } else if (Random_Pos[i] == 1) {
-                    Temp_TileNum = 3;
-                } else if (Random_Pos[i] == 2) {
-                    Temp_TileNum = 5;
-                } else if (Random_Pos[i] == 3) {
-                    Temp_TileNum = 7;
-                } else if (Random_Pos[i] == 4) {
-                    Temp_TileNum = 9;
-                } else if (Random_Pos[i] == 5) {
-                    Temp_TileNum = 11;
-                } else if (Random_Pos[i] == 6) {
-                    Temp_TileNum = 13;
-                } else if (Random_Pos[i] == 7) {
-                    Temp_TileNum = 15;
-                }
-                Skill_Instantiate = Instantiate(Skill_Prefab[2], Map_Tile.Move_Tile_Num[Temp_TileNum].transform.position + Weapon_Position, Quaternion.identity) as GameObject;
+        for (int i = 0; i < 2; i++) {
+            if (Random_Pos[i] == 0) {
+                Temp_TileNum = 1;
+            } else if (Random_Pos[i] == 1) {
+                Temp_TileNum = 3;
+            } else if (Random_Pos[i] == 2) {
+                Temp_TileNum = 5;
+            } else if (Random_Pos[i] == 3) {
+                Temp_TileNum = 7;
+            } else if (Random_Pos[i] == 4) {
+                Temp_TileNum = 9;
+            } else if (Random_Pos[i] == 5) {
+                Temp_TileNum = 11;
+            } else if (Random_Pos[i] == 6) {
+                Temp_TileNum = 13;
+            } else if (Random_Pos[i] == 7) {
+                Temp_TileNum = 15;
             }
+            Skill_Instantiate = Instantiate(Skill_Prefab[2], Map_Tile.Move_Tile_Num[Temp_TileNum].transform.position + Weapon_Position, Quaternion.identity) as GameObject;
         }
         yield return new WaitForSeconds(0.7f);
         GameObject[] Temp_Instantiate = new GameObject[2];
-        {
-            for (int i = 0; i < 2; i++) {
-                if (Random_Pos[i] == 0) {
-                    Temp_TileNum = 1;
-                } else if (Random_Pos[i] == 1) {
-                    Temp_TileNum = 3;
-                } else if (Random_Pos[i] == 2) {
-                    Temp_TileNum = 5;
-                } else if (Random_Pos[i] == 3) {
-                    Temp_TileNum = 7;
-                } else if (Random_Pos[i] == 4) {
-                    Temp_TileNum = 9;
-                } else if (Random_Pos[i] == 5) {
-                    Temp_TileNum = 11;
-                } else if (Random_Pos[i] == 6) {
-                    Temp_TileNum = 13;
-                } else if (Random_Pos[i] == 7) {
-                    Temp_TileNum = 15;
-                }
-                Temp_Instantiate[i] = Instantiate(Skill_Prefab_Copy, Map_Tile.Move_Tile_Num[Temp_TileNum].transform.position + Weapon_Position, Quaternion.identity) as GameObject;
-                Temp_Instantiate[i].GetComponent<Entire_Enemy_Move>().Direction_Random = -1;
-                if (i == 0) {
-                    Temp_Instantiate[i].GetComponent<Laser_Line>().Target_Tran = Transform_This_Obj.parent.transform.GetChild(0).transform.GetChild(0).transform.GetChild(1).transform.GetChild(0).gameObject.transform;
-                } else if (i == 1) {
-                    Temp_Instantiate[i].GetComponent<Laser_Line>().Target_Tran = Transform_This_Obj.parent.transform.GetChild(0).transform.GetChild(0).transform.GetChild(2).transform.GetChild(0).gameObject.transform;
-                }
-                Temp_Instantiate[i].GetComponent<Entire_Enemy_Move>().Random_Speed = 1;
+        for (int i = 0; i < 2; i++) {
+            if (Random_Pos[i] == 0) {
+                Temp_TileNum = 1;
+            } else if (Random_Pos[i] == 1) {
+                Temp_TileNum = 3;
+            } else if (Random_Pos[i] == 2) {
+                Temp_TileNum = 5;
+            } else if (Random_Pos[i] == 3) {
+                Temp_TileNum = 7;
+            } else if (Random_Pos[i] == 4) {
+                Temp_TileNum = 9;
+            } else if (Random_Pos[i] == 5) {
+                Temp_TileNum = 11;
+            } else if (Random_Pos[i] == 6) {
+                Temp_TileNum = 13;
+            } else if (Random_Pos[i] == 7) {
+                Temp_TileNum = 15;
             }
+            Temp_Instantiate[i] = Instantiate(Skill_Prefab_Copy, Map_Tile.Move_Tile_Num[Temp_TileNum].transform.position + Weapon_Position, Quaternion.identity) as GameObject;
+            Temp_Instantiate[i].GetComponent<Entire_Enemy_Move>().Direction_Random = -1;
+            if (i == 0) {
+                Temp_Instantiate[i].GetComponent<Laser_Line>().Target_Tran = Transform_This_Obj.parent.transform.GetChild(0).transform.GetChild(0).transform.GetChild(1).transform.GetChild(0).gameObject.transform;
+            } else if (i == 1) {
+                Temp_Instantiate[i].GetComponent<Laser_Line>().Target_Tran = Transform_This_Obj.parent.transform.GetChild(0).transform.GetChild(0).transform.GetChild(2).transform.GetChild(0).gameObject.transform;
+            }
+            Temp_Instantiate[i].GetComponent<Entire_Enemy_Move>().Random_Speed = 1;
         }
         yield return new WaitForSeconds(0.5f);
-        {
-            for (int i = 0; i < 2; i++) {
-                Temp_Instantiate[i].GetComponent<Entire_Enemy_Move>().CancelInvoke();
-            }
+        for (int i = 0; i < 2; i++) {
+            Temp_Instantiate[i].GetComponent<Entire_Enemy_Move>().CancelInvoke();
         }
     }
 
