@@ -442,7 +442,6 @@ public class PlayEtc_Pot_Com_Ski_Script : MonoBehaviour
 //############################################################################################################################################################################
 	Vector4 hexColor( float r, float g, float b, float a )
 	{
-		Vector4 color = new Vector4( r/255.0f, g/255.0f, b/255.0f, a/255.0f );
-		return color;
+		return new Vector4( r/255.0f, g/255.0f, b/255.0f, a/255.0f );
 	}
 }

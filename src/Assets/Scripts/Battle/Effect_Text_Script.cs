@@ -43,11 +43,10 @@ public class Effect_Text_Script : MonoBehaviour
 
     private Vector4 hexColor(float r, float g, float b, float a)
     {
-        Vector4 Temp_color = new Vector4(r / 255f,
-                                         g / 255f,
-                                         b / 255f,
-                                         a / 255f);
-        return Temp_color;
+        return new Vector4(r / 255f,
+                           g / 255f,
+                           b / 255f,
+                           a / 255f);
     }
 
     public _HpText Enum_HpText;

@@ -239,9 +239,7 @@ public class Entire_Enemy_Move : MonoBehaviour
     {
         if (Path_Advance != null)
         {
-            Transform tans_1 = this.transform;
-            Transform tans_2 = Path_Advance.transform;
-            RightMove_Vector3 = (tans_2.position - tans_1.position).normalized;
+            RightMove_Vector3 = (Path_Advance.transform.position - this.transform.position).normalized;
         }
         else if (Path_Advance == null)
         {
@@ -253,9 +251,7 @@ public class Entire_Enemy_Move : MonoBehaviour
     {
         if (Path_Backward != null)
         {
-            Transform tans_1 = this.transform;
-            Transform tans_2 = Path_Backward.transform;
-            LeftMove_Vector3 = (tans_2.position - tans_1.position).normalized;
+            LeftMove_Vector3 = (Path_Backward.transform.position - this.transform.position).normalized;
         }
         else if (Path_Backward == null)
         {

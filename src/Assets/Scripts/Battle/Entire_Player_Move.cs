@@ -363,8 +363,7 @@ public class Entire_Player_Move : MonoBehaviour {
 		Player_Ani.SetBool ("Player_Base_Stop", true);
 	}
 	Vector4 hexColor(float r, float g, float b, float a) {
-		Vector4 color = new Vector4(r/255, g/255, b/255, a/255);
-		return color;
+		return new Vector4(r/255, g/255, b/255, a/255);
 	}
 	/**************************************************************
 	 * 트랩과 관련된 함수

@@ -437,8 +437,7 @@ public class PlayManager : MonoBehaviour {
 
 	#region 계속 , 종료 버튼 연출 부분
 	private Vector4 hexColor(float r ,float g, float b, float a) {
-		Vector4 temp_color = new Vector4(r/255,g/255,b/255,a/255);
-		return temp_color;
+		return new Vector4(r/255,g/255,b/255,a/255);
 	}
 	#endregion
 }

@@ -169,8 +169,7 @@ public class Stage_Feature_Script : MonoBehaviour
             Prefab_Rate_Time = Time.timeSinceLevelLoad + 5.0f;
 
             Vector3 Insert_Postion = new Vector3(-8.0f, Random.Range(-3.6f, 3.7f), -0.5f);
-            int Random_Val = Random.Range(0, 3);
-            Instantiate_Map_Prefab = Instantiate(Map_Create_Prefab[Random_Val],
+            Instantiate_Map_Prefab = Instantiate(Map_Create_Prefab[Random.Range(0, 3)],
                                                 transform.position + Insert_Postion,
                                                 Quaternion.Euler(0, 0, 90)) as GameObject;
             Instantiate_Map_Prefab.GetComponent<Boss_SkillPrefab_Script>().Skill_Speed = Random.Range(0.3f, 0.6f);
@@ -241,7 +240,6 @@ public class Stage_Feature_Script : MonoBehaviour
 
     Vector4 hexColor(float r, float g, float b, float a)
     {
-        Vector4 Vector4 = new Vector4(r / 255, g / 255, b / 255, a / 255);
-        return Vector4;
+        return new Vector4(r / 255, g / 255, b / 255, a / 255);
     }
 }

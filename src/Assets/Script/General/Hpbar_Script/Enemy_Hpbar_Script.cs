@@ -307,7 +307,6 @@ public class Enemy_Hpbar_Script : MonoBehaviour
     }
     Vector4 hexColor(float r, float g, float b, float a)
     {
-        Vector4 Temp_v4 = new Vector4(r / 255f, g / 255f, b / 255f, a / 255f);
-        return Temp_v4;
+        return new Vector4(r / 255f, g / 255f, b / 255f, a / 255f);
     }
 }

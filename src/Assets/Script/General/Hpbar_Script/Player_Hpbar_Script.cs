@@ -191,8 +191,7 @@ public class Player_Hpbar_Script : MonoBehaviour {
 
 			this.Player_Ani.SetBool ("Player_Death",true);//사망 애니....
 			Instantiate (this.Death_Blood_Prefab,this.Transform_This_Obj.position + (this.Transform_This_Obj.localRotation * this.Death_Blood_Vector3) , Quaternion.identity);//사망 피.
-			PlayManager Play = GameObject.Find("PlayManager").GetComponent<PlayManager>();
-			Play.Game_Restart_Popup ();
+			GameObject.Find("PlayManager").GetComponent<PlayManager>().Game_Restart_Popup ();
 
 			this.Damage_Apply -= new DamageEvent (this.Our_MaxHp_Damage_Apply);//델리게이트 해제-사망과 동시에
 		}
@@ -367,8 +366,7 @@ public class Player_Hpbar_Script : MonoBehaviour {
 		}
 	}
 	Vector4 hexColor(float r, float g, float b, float a) {//색상변환
-		Vector4 color = new Vector4 ((r / 255.0f), (g / 255.0f), (b / 255.0f), a / 255.0f) ;
-		return color;
+		return new Vector4 ((r / 255.0f), (g / 255.0f), (b / 255.0f), a / 255.0f) ;
 	}
 
 	//보스 1페이즈에 딜레이.........
