@@ -27,7 +27,7 @@ public class Player_AttackPrefab_Script : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		Transform_This_Obj.Translate(Vector3.up * (float)Attack_Speed *Time.deltaTime);
+		Transform_This_Obj.Translate(Vector3.up * Attack_Speed *Time.deltaTime);
 
 		if(Transform_This_Obj.position.x > deadHeight_x ||
 		Transform_This_Obj.position.x < - deadHeight_x ||

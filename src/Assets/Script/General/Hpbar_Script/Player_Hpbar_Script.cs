@@ -326,14 +326,14 @@ public class Player_Hpbar_Script : MonoBehaviour {
 		if (Temp_String == "Red") {
 			for (int i = 0; i < 10; i++) {
 				if (Unit_Obj [i] != null) {
-					this.Unit_Obj[i].GetComponent<SpriteRenderer>().color=(Color)hexColor(229.0f, 153.0f, 153.0f, 255.0f);
+					this.Unit_Obj[i].GetComponent<SpriteRenderer>().color=hexColor(229.0f, 153.0f, 153.0f, 255.0f);
 				}
 			}
 			StartCoroutine (DelayTime (0.08f));
 		} else if (Temp_String == "Blue"){
 			for (int i = 0; i < 10; i++) {
 				if (Unit_Obj [i] != null) {
-					this.Unit_Obj [i].GetComponent<SpriteRenderer> ().color=(Color)hexColor(197.0f, 255.0f, 64.0f, 255.0f);
+					this.Unit_Obj [i].GetComponent<SpriteRenderer> ().color=hexColor(197.0f, 255.0f, 64.0f, 255.0f);
 				}
 			}
 			StartCoroutine (DelayTime (0.2f));
@@ -397,7 +397,7 @@ public class Player_Hpbar_Script : MonoBehaviour {
 		Continue_Coroutine = StartCoroutine (Continue_DelayTime(Temp_float));
 	}
 	void Continue_Damage(){
-		Health_CurrentVal = (int)(Health_CurrentVal - Extra_Damage);
+		Health_CurrentVal = Health_CurrentVal - Extra_Damage;
 		Damage_Text_Value = Extra_Damage.ToString();//데미지 표시..
 		Effect_Text_Create ("Damage");
 	}
