@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 public class Entire_Player_Move : MonoBehaviour {
 
-	float HalfHeight; // 핸드폰 화면 좌표계 중심 값
+	float HalfWidth; // 핸드폰 화면 좌표계 중심 값
 	private float LoadMove_Speed; // 데이터 베이스에서 불러오는 변수
 	[HideInInspector]
 	public float TrapMove_Speed; // 트랩 속도 변수
@@ -32,9 +32,9 @@ public class Entire_Player_Move : MonoBehaviour {
 	public GameObject Path_Backward;
 
 	float Detection_Index;
-	GameObject Temp_GameObj;
-	Vector3 Temp_Vector3;
-	Quaternion Temp_Quaternion;
+	GameObject Curse_Colider;
+	Vector3 Curse_Spin;
+	Quaternion Curse_Rotation;
 	Coroutine Slow_Coroutine;
 	Coroutine Stun_Coroutine;
 	Coroutine Curse_Coroutine;
@@ -54,7 +54,7 @@ public class Entire_Player_Move : MonoBehaviour {
 		if (LoadMove_Speed >= 2.4f)
 			LoadMove_Speed = 2.4f;
 		Detection_Index = PlayerPrefs.GetInt ("Detection Value") * 0.05f;
-		HalfHeight = Screen.width / 2;
+		HalfWidth = Screen.width / 2;
 		Accel_Time = 0;
 		TrapMove_Speed = 1;
 		Transform_This_Obj = gameObject.GetComponent<Transform> ();
@@ -73,11 +73,11 @@ public class Entire_Player_Move : MonoBehaviour {
 		{
 			if(Input.GetTouch(0).phase == TouchPhase.Began || Input.GetTouch(0).phase == TouchPhase.Moved || Input.GetTouch(0).phase == TouchPhase.Stationary)
 			{
-				Vector3 check =	Input.GetTouch(0).position;
+				Vector3 Touch_Position =	Input.GetTouch(0).position;
 
-				if(check.x < HalfHeight)
+				if(Touch_Position.x < HalfWidth)
 					Tocuh_KeyIn = -1;
-				if(check.x > HalfHeight)
+				if(Touch_Position.x > HalfWidth)
 					Tocuh_KeyIn = 1;
 			}
 			else if(Input.GetTouch(0).phase == TouchPhase.Ended) // 도달
@@ -429,11 +429,11 @@ public class Entire_Player_Move : MonoBehaviour {
 		Curse_Coroutine = StartCoroutine(Curse_DelayTime(Temp_float));
 	}
 	IEnumerator Curse_DelayTime(float Temp_float){
-		Temp_GameObj = gameObject.transform.FindChild ("Player_Colider").gameObject;
-		Entire_AutoLook Entire_AutoLook = Temp_GameObj.GetComponent<Entire_AutoLook> ();
+		Curse_Colider = gameObject.transform.FindChild ("Player_Colider").gameObject;
+		Entire_AutoLook Entire_AutoLook = Curse_Colider.GetComponent<Entire_AutoLook> ();
 		Entire_AutoLook.enabled = false;
-		Temp_Vector3 = new Vector3 (0, 0, 1);
-		Temp_Quaternion = Temp_GameObj.transform.rotation;
+		Curse_Spin = new Vector3 (0, 0, 1);
+		Curse_Rotation = Curse_Colider.transform.rotation;
 
 		CancelInvoke ();
 		InvokeRepeating ("Invoke_Curse", 0, 0.01f);
@@ -444,8 +444,8 @@ public class Entire_Player_Move : MonoBehaviour {
 		Curse_Coroutine = null;
 	}
 	void Invoke_Curse(){
-		Temp_Quaternion.eulerAngles += Temp_Vector3;
-		Temp_GameObj.transform.rotation = Temp_Quaternion;
+		Curse_Rotation.eulerAngles += Curse_Spin;
+		Curse_Colider.transform.rotation = Curse_Rotation;
 	}
 	public void Elasticity_Method()
 	{
