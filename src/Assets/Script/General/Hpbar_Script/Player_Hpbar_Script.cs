@@ -273,15 +273,15 @@ public class Player_Hpbar_Script : MonoBehaviour {
 			this.Text_Instantiate.GetComponent<Text> ().text = this.Damage_Text_Value ;//텍스트 숫자값 할당
 			this.Unit_ImpactColor ("Red");
 			//피격 이펙트
-			int Temp_float = Random.Range (0, 3);
+			int Shake_Num = Random.Range (0, 3);
 			this.Player_Hit_Ani.SetBool ("Camera_Shake_1",false);//초기화
 			this.Player_Hit_Ani.SetBool ("Camera_Shake_2",false);//초기화
 			this.Player_Hit_Ani.SetBool ("Camera_Shake_3",false);//초기화
-			if (Temp_float == 0) {
+			if (Shake_Num == 0) {
 				this.Player_Hit_Ani.SetBool ("Camera_Shake_1",true);//카메라 효과
-			}else if (Temp_float == 1) {
+			}else if (Shake_Num == 1) {
 				this.Player_Hit_Ani.SetBool ("Camera_Shake_2",true);//카메라 효과
-			}else if (Temp_float == 2) {
+			}else if (Shake_Num == 2) {
 				this.Player_Hit_Ani.SetBool ("Camera_Shake_3",true);//카메라 효과
 			}
 			this.Health_CurrentVal_Shadow = this.Health_CurrentVal * this.Health_MaxValue_ControllType ;
