@@ -111,8 +111,8 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 	private GameObject Create_Prefab_Instantiate;  // 스킬 생성 페턴 구조체
 
 	public Animator Boss_Skill_Ani;
-	private float Chan_Val;
-	private bool Chan_Bool;
+	private float Guided_Base_Value;
+	private bool Guided_Boosted;
 
 	public AudioClip Boss_Skill_Init_Sound;
 	private Vector3 Barrier_HitImpact_Move = new Vector3(0,0.2f,0);
@@ -175,8 +175,8 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 			Skill_MoveVector3 = new Vector3(0,-1,0);
 			Skill_AddApply+= Move_Guided;
 
-			Chan_Val = Skill_Guided_Value;
-			Chan_Bool = false;
+			Guided_Base_Value = Skill_Guided_Value;
+			Guided_Boosted = false;
 
 			InvokeRepeating("Move_Guided_Serve", 1, 0.2f);
 		}
@@ -348,15 +348,15 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 
 	void Move_Guided_Serve ()               // 타겟팅 대상의 따라 제어
 	{					
-			if(!Chan_Bool)
+			if(!Guided_Boosted)
 			{
-				Skill_Guided_Value = Chan_Val*1.3f;
-				Chan_Bool = true;
+				Skill_Guided_Value = Guided_Base_Value*1.3f;
+				Guided_Boosted = true;
 			}
-			else if(Chan_Bool)
+			else if(Guided_Boosted)
 			{
-				Skill_Guided_Value = Chan_Val;
-				Chan_Bool = false;
+				Skill_Guided_Value = Guided_Base_Value;
+				Guided_Boosted = false;
 			}
 	}
 
@@ -410,9 +410,9 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 		yield return new WaitForSeconds(Temp_Time);
 
 		Quaternion View_Dir_Qua = Quaternion.identity;		
-		for(int Temp_i=0; Temp_i<360; Temp_i+=30)
+		for(int Angle=0; Angle<360; Angle+=30)
 		{
-			View_Dir_Qua.eulerAngles = new Vector3(0, 0, Temp_i);
+			View_Dir_Qua.eulerAngles = new Vector3(0, 0, Angle);
 			Create_Prefab_Instantiate = Instantiate(Create_Prefab, Transform_This_Obj.position+Create_Prefab_Vector3, View_Dir_Qua) as GameObject;
 		}		
 	}
@@ -481,9 +481,9 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 		if (other.gameObject.tag == ("Player_Tag") && Tag_On == "Base")  // 스킬 파괴 기본 설정
 		{
 			Tagged_Obj = other.gameObject;
-			int Dodge_Chance = Random.Range(0, 100);
+			int Dodge_Roll = Random.Range(0, 100);
 
-			if(Player_Hpbar_Script.Dodge_Chance <= Dodge_Chance && !Player_Hpbar_Script.Detection_bool)
+			if(Player_Hpbar_Script.Dodge_Chance <= Dodge_Roll && !Player_Hpbar_Script.Detection_bool)
 			{			
 				Random_Damage = Random.Range(0.9f,1.2f);
 				Random_Damage *= Skill_Damage;
@@ -533,10 +533,10 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 					Tagged_Obj.GetComponent<Player_Hpbar_Script>().Damage_Text_Value = Skill_Damage.ToString("N0"); // 데미지 플레이어 텍스트 출력
 					Tagged_Obj.GetComponent<Player_Hpbar_Script>().Effect_Text_Create("Damage");
 					
-					int Temp_A = Random.Range (0,3);
-					if(PlayerHit_Healt_Prfeab[Temp_A] != null)
+					int Hit_Num = Random.Range (0,3);
+					if(PlayerHit_Healt_Prfeab[Hit_Num] != null)
 					{
-						Instantiate(PlayerHit_Healt_Prfeab[Temp_A], Transform_This_Obj.position+Transform_This_Obj.localRotation*Player_HitImpact_Move, Transform_This_Obj.rotation);
+						Instantiate(PlayerHit_Healt_Prfeab[Hit_Num], Transform_This_Obj.position+Transform_This_Obj.localRotation*Player_HitImpact_Move, Transform_This_Obj.rotation);
 					}
 				}
 				else
@@ -565,10 +565,10 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 					Tagged_Obj.GetComponent<Player_Hpbar_Script>().Damage_Text_Value = Skill_Damage.ToString("N0"); // 데미지 플레이어 텍스트 출력
 					Tagged_Obj.GetComponent<Player_Hpbar_Script>().Effect_Text_Create("Damage");
 					
-					int Temp_A = Random.Range (0,3);
-					if(PlayerHit_Healt_Prfeab[Temp_A] != null)
+					int Hit_Num = Random.Range (0,3);
+					if(PlayerHit_Healt_Prfeab[Hit_Num] != null)
 					{
-						Instantiate(PlayerHit_Healt_Prfeab[Temp_A], Transform_This_Obj.position+Transform_This_Obj.localRotation*Player_HitImpact_Move, Transform_This_Obj.rotation);
+						Instantiate(PlayerHit_Healt_Prfeab[Hit_Num], Transform_This_Obj.position+Transform_This_Obj.localRotation*Player_HitImpact_Move, Transform_This_Obj.rotation);
 					}
 				}
 
@@ -622,7 +622,7 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 					}
 				}
 			}
-			else if(Player_Hpbar_Script.Dodge_Chance > Dodge_Chance || Player_Hpbar_Script.Detection_bool) // 만약 회피했다면
+			else if(Player_Hpbar_Script.Dodge_Chance > Dodge_Roll || Player_Hpbar_Script.Detection_bool) // 만약 회피했다면
 			{
 				if(Player_Hpbar_Script.Autogenous_Index > 0)
 				{
@@ -727,10 +727,10 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 			Tagged_Obj.GetComponent<Etc_Hpbar_Script>().Text_Value = Skill_Damage.ToString("N0"); // 데미지 보스 텍스트 출력								
 			Tagged_Obj.GetComponent<Etc_Hpbar_Script>().Effect_Text_Create("Damage");
 			
-			int Temp_A = Random.Range (0,3);
-			if(PlayerHit_Healt_Prfeab[Temp_A] != null)
+			int Hit_Num = Random.Range (0,3);
+			if(PlayerHit_Healt_Prfeab[Hit_Num] != null)
 			{
-				Instantiate(PlayerHit_Healt_Prfeab[Temp_A], Transform_This_Obj.position+Transform_This_Obj.localRotation*Player_HitImpact_Move, Transform_This_Obj.rotation);
+				Instantiate(PlayerHit_Healt_Prfeab[Hit_Num], Transform_This_Obj.position+Transform_This_Obj.localRotation*Player_HitImpact_Move, Transform_This_Obj.rotation);
 			}
 			
 			Destroy(this.gameObject);  // 스킬 오브젝트 파괴		
@@ -785,10 +785,10 @@ public class Boss_SkillPrefab_Script : MonoBehaviour {
 				Tagged_Obj.GetComponent<Player_Hpbar_Script>().Damage_Text_Value = Skill_Damage.ToString("N0"); // 데미지 플레이어 텍스트 출력			
 				Tagged_Obj.GetComponent<Player_Hpbar_Script>().Effect_Text_Create("Damage");
 				
-				int Temp_A = Random.Range (0,3);
-				if(PlayerHit_Healt_Prfeab[Temp_A] != null)
+				int Hit_Num = Random.Range (0,3);
+				if(PlayerHit_Healt_Prfeab[Hit_Num] != null)
 				{
-					Instantiate(PlayerHit_Healt_Prfeab[Temp_A], Transform_This_Obj.position+Transform_This_Obj.localRotation*Player_HitImpact_Move, Transform_This_Obj.rotation);
+					Instantiate(PlayerHit_Healt_Prfeab[Hit_Num], Transform_This_Obj.position+Transform_This_Obj.localRotation*Player_HitImpact_Move, Transform_This_Obj.rotation);
 				}
 			}
 		}
