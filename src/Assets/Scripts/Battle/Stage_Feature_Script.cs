@@ -14,7 +14,7 @@ public class Stage_Feature_Script : MonoBehaviour
     GameObject Instantiate_Map_Prefab;
     float Prefab_Rate_Time;
 
-    int Int_Value;
+    int Sprite_Alpha;
     float Float_Value;
 
     Enemy_Hpbar_Script Enemy_Hpbar_Script;
@@ -37,7 +37,7 @@ public class Stage_Feature_Script : MonoBehaviour
             { 
                 Enemy_Hpbar_Script = GameObject.Find("Boss_Obj_Group(Boss_20)").transform.GetChild(0).GetComponent<Enemy_Hpbar_Script>();
             }
-            Int_Value = 0;
+            Sprite_Alpha = 0;
             InvokeRepeating("DayNight_Mtheod_Void", 20.0f, 20.0f);
         }
     }
@@ -178,7 +178,7 @@ public class Stage_Feature_Script : MonoBehaviour
 
     void DayNight_Mtheod_Void()
     {
-        if (Int_Value == 255)
+        if (Sprite_Alpha == 255)
         {
             MapBox += Night_Mehtod;
             if(Trap_Name == "DayNight_Create")
@@ -190,7 +190,7 @@ public class Stage_Feature_Script : MonoBehaviour
                 Map_Create_Prefab[0].GetComponent<Entire_Enemy_Move>().StageBoss_Speed = 0.5f;
             }
         }
-        else if (Int_Value == 0)
+        else if (Sprite_Alpha == 0)
         {
             MapBox += Day_Method;
             if (Trap_Name == "DayNight_Create")
@@ -210,30 +210,30 @@ public class Stage_Feature_Script : MonoBehaviour
 
     void Night_Mehtod()
     {
-        Trap_Prefab.GetComponent<SpriteRenderer>().color = hexColor(255, 255, 255, Int_Value);
+        Trap_Prefab.GetComponent<SpriteRenderer>().color = hexColor(255, 255, 255, Sprite_Alpha);
         if (Trap_Name.Equals("DayNight_Move"))
         {
-            Map_Create_Prefab[1].GetComponent<SpriteRenderer>().color = hexColor(255, 255, 255, Int_Value);
+            Map_Create_Prefab[1].GetComponent<SpriteRenderer>().color = hexColor(255, 255, 255, Sprite_Alpha);
         }
-        Int_Value -= 5;
-        if (Int_Value <= 0)
+        Sprite_Alpha -= 5;
+        if (Sprite_Alpha <= 0)
         {
-            Int_Value = 0;
+            Sprite_Alpha = 0;
             MapBox = null;
         }
     }
 
     void Day_Method()
     {
-        Trap_Prefab.GetComponent<SpriteRenderer>().color = hexColor(255, 255, 255, Int_Value);
+        Trap_Prefab.GetComponent<SpriteRenderer>().color = hexColor(255, 255, 255, Sprite_Alpha);
         if (Trap_Name.Equals("DayNight_Move"))
         {
-            Map_Create_Prefab[1].GetComponent<SpriteRenderer>().color = hexColor(255, 255, 255, Int_Value);
+            Map_Create_Prefab[1].GetComponent<SpriteRenderer>().color = hexColor(255, 255, 255, Sprite_Alpha);
         }
-        Int_Value += 5;
-        if (Int_Value >= 255)
+        Sprite_Alpha += 5;
+        if (Sprite_Alpha >= 255)
         {
-            Int_Value = 255;
+            Sprite_Alpha = 255;
             MapBox = null;
         }
     }
