@@ -45,32 +45,32 @@ public class WayPoint_Serve_Script : MonoBehaviour
 
     public void Path_Init_Caculate()
     {
-        string Path_Caculate_String = "None";
+        string Path_Prefix = "None";
         string Path_Name = "None";
         string Path_Chage_Name = "None";
-        string Path_Temp_String = "None";
-        string Path_Temp_String_2 = "None";
+        string Advance_Name = "None";
+        string Backward_Name = "None";
 
         Path_Name = gameObject.name;
-        Path_Caculate_String = Path_Name.Substring(0, 12);
+        Path_Prefix = Path_Name.Substring(0, 12);
 
         for (int i = 0; (Path_Name != Path_Chage_Name) && (i <= Path_Num); i++)
         {
-            Path_Chage_Name = Path_Caculate_String + i;
-            Path_Temp_String = Path_Caculate_String + (i + 1);
-            Path_Temp_String_2 = Path_Caculate_String + (i - 1);
+            Path_Chage_Name = Path_Prefix + i;
+            Advance_Name = Path_Prefix + (i + 1);
+            Backward_Name = Path_Prefix + (i - 1);
         }
 
-        GameObject Testing_Temp_Obj = GameObject.Find(Path_Temp_String);
-        if (Testing_Temp_Obj != null)
+        GameObject Found_Obj = GameObject.Find(Advance_Name);
+        if (Found_Obj != null)
         {
-            Path_Advance = GameObject.Find(Path_Temp_String);
+            Path_Advance = GameObject.Find(Advance_Name);
         }
 
-        Testing_Temp_Obj = GameObject.Find(Path_Temp_String_2);
-        if (Testing_Temp_Obj != null)
+        Found_Obj = GameObject.Find(Backward_Name);
+        if (Found_Obj != null)
         {
-            Path_Backward = GameObject.Find(Path_Temp_String_2);
+            Path_Backward = GameObject.Find(Backward_Name);
         }
     }
 }
