@@ -184,51 +184,51 @@ public class Entire_Enemy_Move : MonoBehaviour
         Random_Speed = StageBoss_Speed * UnityEngine.Random.Range(0.9f, Boss_MaxSpeed);
     }
     //보스 및 몬스터의 웨이포인트
-    void Serch_Waypoint_Base(int Temp_a, int Temp_b)
+    void Serch_Waypoint_Base(int From_Num, int To_Num)
     {
         string objName = "Ene_ObjPath_";
         //오브젝트 이름과 워이포트 앞이름으로 찾을 것이다.
-        int Serch_Num1 = UnityEngine.Random.Range(Temp_a, Temp_b);
+        int Serch_Num1 = UnityEngine.Random.Range(From_Num, To_Num);
         //스테이지 1에대한 파트 항목
-        int Serch_Num2 = UnityEngine.Random.Range(Temp_a, Temp_b);
+        int Serch_Num2 = UnityEngine.Random.Range(From_Num, To_Num);
         //전 웨이포인트 후 행동
-        int temp_Obj_Num1 = 0;
-        int temp_Obj_Num2 = 0;
+        int Old_Advance_Num = 0;
+        int Old_Backward_Num = 0;
         if (Path_Advance != null && Path_Backward != null)
         {
-            temp_Obj_Num1 = int.Parse(Path_Advance.name.Substring(12));
-            temp_Obj_Num2 = int.Parse(Path_Backward.name.Substring(12));
+            Old_Advance_Num = int.Parse(Path_Advance.name.Substring(12));
+            Old_Backward_Num = int.Parse(Path_Backward.name.Substring(12));
         }
-        while (Serch_Num1 == Serch_Num2 || Serch_Num1 == temp_Obj_Num1 || Serch_Num2 == temp_Obj_Num2)
+        while (Serch_Num1 == Serch_Num2 || Serch_Num1 == Old_Advance_Num || Serch_Num2 == Old_Backward_Num)
         {
             //노는 식물 - 새로운 타일을 찾는다.
-            Serch_Num1 = UnityEngine.Random.Range(Temp_a, Temp_b);
-            Serch_Num2 = UnityEngine.Random.Range(Temp_a, Temp_b);
+            Serch_Num1 = UnityEngine.Random.Range(From_Num, To_Num);
+            Serch_Num2 = UnityEngine.Random.Range(From_Num, To_Num);
         }
         //찾아진 타일에대한 오브젝트를 Advvance에 넣어준다. 
         Path_Advance = GameObject.Find(objName + Serch_Num1.ToString());
         Path_Backward = GameObject.Find(objName + Serch_Num2.ToString());
     }
-    void Serch_Waypoint_PlayerZone(int Temp_a, int Temp_b)
+    void Serch_Waypoint_PlayerZone(int From_Num, int To_Num)
     {
         string objName = "Our_ObjPath_";
         //오브젝트 이름과 워이포트 앞이름으로 찾을 것이다.
-        int Serch_Num1 = UnityEngine.Random.Range(Temp_a, Temp_b);
+        int Serch_Num1 = UnityEngine.Random.Range(From_Num, To_Num);
         //스테이지 1에대한 파트 항목
-        int Serch_Num2 = UnityEngine.Random.Range(Temp_a, Temp_b);
+        int Serch_Num2 = UnityEngine.Random.Range(From_Num, To_Num);
         //전 웨이포인트 후 행동
-        int temp_Obj_Num1 = 0;
-        int temp_Obj_Num2 = 0;
+        int Old_Advance_Num = 0;
+        int Old_Backward_Num = 0;
         if (Path_Advance != null && Path_Backward != null)
         {
-            temp_Obj_Num1 = int.Parse(Path_Advance.name.Substring(12));
-            temp_Obj_Num2 = int.Parse(Path_Backward.name.Substring(12));
+            Old_Advance_Num = int.Parse(Path_Advance.name.Substring(12));
+            Old_Backward_Num = int.Parse(Path_Backward.name.Substring(12));
         }
-        while (Serch_Num1 == Serch_Num2 || Serch_Num1 == temp_Obj_Num1 || Serch_Num2 == temp_Obj_Num2)
+        while (Serch_Num1 == Serch_Num2 || Serch_Num1 == Old_Advance_Num || Serch_Num2 == Old_Backward_Num)
         {
             //노는 식물 - 새로운 타일을 찾는다.
-            Serch_Num1 = UnityEngine.Random.Range(Temp_a, Temp_b);
-            Serch_Num2 = UnityEngine.Random.Range(Temp_a, Temp_b);
+            Serch_Num1 = UnityEngine.Random.Range(From_Num, To_Num);
+            Serch_Num2 = UnityEngine.Random.Range(From_Num, To_Num);
         }
         //찾아진 타일에대한 오브젝트를 Advvance에 넣어준다. 
         Path_Advance = GameObject.Find(objName + Serch_Num1.ToString());
