@@ -32,9 +32,9 @@ public partial class WayPoint_Top_Script : MonoBehaviour
     public void Start_WayPoint_Method()
     {
         Player_Obj.GetComponent<Entire_Player_Move>().Start_WayPont();
-        for (int Move_Enemy = 0; Move_Enemy < Enemy_Obj.Length; Move_Enemy++)
+        for (int i = 0; i < Enemy_Obj.Length; i++)
         {
-            Enemy_Obj[Move_Enemy].GetComponent<Entire_Enemy_Move>().Serch_WayPoint();
+            Enemy_Obj[i].GetComponent<Entire_Enemy_Move>().Serch_WayPoint();
         }
     }
     //웨이포인트 세부 조정
