@@ -55,11 +55,11 @@ public class Entire_AutoLook : MonoBehaviour {
             if (Target_Pos.position.x > transform.position.x)
                 temp_Deg = 360 - temp_Deg;
             //에니메이션 트랜스폼에 핵심
-            Quaternion temp_Ani = Quaternion.identity;
+            Quaternion temp_Rot = Quaternion.identity;
             //Euler 회전값 - 오일러 값에서 방향을 정해준다.
-            temp_Ani.eulerAngles = new Vector3(0, 0, temp_Deg);
+            temp_Rot.eulerAngles = new Vector3(0, 0, temp_Deg);
             //현재 트랜스폼은 - 트랜스폼 로테이션- 날아가는 방향이 몬스터 대상 방향으로 한다 - 보이지 않는 곳이 존재 한다.
-            transform.rotation = Quaternion.Slerp(transform.rotation, temp_Ani, Time.deltaTime * 7f);
+            transform.rotation = Quaternion.Slerp(transform.rotation, temp_Rot, Time.deltaTime * 7f);
             //위에 내용이랑 비슷하지만 타겟 쪽으로 바라보게 만드는것 으로 생각하자.
         }
         else if (Enum_Unit == _Unit.Boss || Enum_Unit == _Unit.Monster)
