@@ -60,14 +60,14 @@ public class Tutorial_Script : MonoBehaviour
         //튜토리얼 횟수 증가
         Tutorial_Number = Tutorial_Number + 1;
     }
-    private IEnumerator IEnum_PotinMake(int Temp_x) //이전 포인팅을 삭제하고 다음 포인팅을 생성하는 코루틴
+    private IEnumerator IEnum_PotinMake(int Tile_Num) //이전 포인팅을 삭제하고 다음 포인팅을 생성하는 코루틴
     {
         yield return new WaitForSeconds(0.5f);
         Destroy(Point_Instantiate);
         yield return new WaitForSeconds(0.5f);
-        if (Temp_x != 0)
+        if (Tile_Num != 0)
         {
-            Point_Instantiate = Instantiate(Point_Prefab, WayPoint_Top_Script.Move_Tile_Num[Temp_x].transform.position, Quaternion.identity) as GameObject;
+            Point_Instantiate = Instantiate(Point_Prefab, WayPoint_Top_Script.Move_Tile_Num[Tile_Num].transform.position, Quaternion.identity) as GameObject;
         }
     }
 
