@@ -139,11 +139,11 @@ public class Player_AttackTable_Script : MonoBehaviour {
        }
 
 		// 크리티컬 확률 드렀는지 안드렀는지 체크
-		int TempRandom = Random.Range(0,100);
+		int Critical_Roll = Random.Range(0,100);
 		// 크리티컬 확률 검증
-		if(Critical_Chance <= TempRandom) AttackSpirit_Instantiate.GetComponent<Player_AttackPrefab_Script>().Attack_Damage 
+		if(Critical_Chance <= Critical_Roll) AttackSpirit_Instantiate.GetComponent<Player_AttackPrefab_Script>().Attack_Damage 
 		= Attack_Damage + Player_Hpbar_Script.Life_and_Death_AddDamge + PlayEtc_Pot_Com_Ski_Script.Combo_AddDamage;
-		else if(Critical_Chance > TempRandom) {
+		else if(Critical_Chance > Critical_Roll) {
 			AttackSpirit_Instantiate.GetComponent<Player_AttackPrefab_Script>().Big_Text = true;
 			AttackSpirit_Instantiate.GetComponent<Player_AttackPrefab_Script>().Attack_Damage 
 			= (int)((Attack_Damage + Player_Hpbar_Script.Life_and_Death_AddDamge + PlayEtc_Pot_Com_Ski_Script.Combo_AddDamage)*Critical_Index);	
@@ -151,15 +151,15 @@ public class Player_AttackTable_Script : MonoBehaviour {
        
 	}
 	
-	public void Attack_of_Beginner_Skill(int Temp_int) {
+	public void Attack_of_Beginner_Skill(int Damage_Percent) {
 		Skill_Instantiate = Instantiate(Attack_of_beginner,Attack_Position.transform.position + (Transform_This_Obj.localRotation*Skill_Vector3),Transform_This_Obj.rotation) as GameObject;
-		Skill_Instantiate.GetComponent<Player_AttackPrefab_Script>().Attack_Damage = (int)(Attack_Damage * (Temp_int * 0.01f));
+		Skill_Instantiate.GetComponent<Player_AttackPrefab_Script>().Attack_Damage = (int)(Attack_Damage * (Damage_Percent * 0.01f));
 		Instantiate(Attack_of_beginner_Serve,Attack_Position.transform.position+ (Transform_This_Obj.localRotation*Skill_Vector3),Transform_This_Obj.rotation);
 	}
 	
 	// 궁수 공중에서 몬스터를 스턴시킨다!!
-	public void Shadow_in_the_heavens_Skill(int Temp_int) {
+	public void Shadow_in_the_heavens_Skill(int Skill_Damage) {
 		Skill_Instantiate = Instantiate(Shadow_in_the_heavens,Attack_Position.transform.position + (Transform_This_Obj.localRotation*Skill_Vector3),Transform_This_Obj.rotation) as GameObject;
-		Skill_Instantiate.GetComponent<Player_AttackPrefab_Script>().Attack_Damage = Temp_int;
+		Skill_Instantiate.GetComponent<Player_AttackPrefab_Script>().Attack_Damage = Skill_Damage;
 	}
 }
