@@ -27,8 +27,8 @@ public class Enemy_Sprite_Script : MonoBehaviour {
     {
         if (EtcHit_Prefab != null)
         {
-            float Temp_Float = Random.Range(EtcHit_Distance * (-1), EtcHit_Distance + 0.1f);
-            this.EtcHit_Vector3 = new Vector3(Temp_Float, Temp_Float, 0);
+            float Hit_Offset = Random.Range(EtcHit_Distance * (-1), EtcHit_Distance + 0.1f);
+            this.EtcHit_Vector3 = new Vector3(Hit_Offset, Hit_Offset, 0);
             Instantiate(EtcHit_Prefab, this.transform.position + (transform.localRotation * EtcHit_Vector3), this.transform.rotation);
         }
 
