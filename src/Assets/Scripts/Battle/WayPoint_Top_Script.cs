@@ -29,21 +29,21 @@ public partial class WayPoint_Top_Script : MonoBehaviour {
 		float x = -5.5f;
 		float y = 3.0f;
 
-		int count_01 = 0;
-		int count_02 = -1;
+		int Cell_Num = 0;
+		int Row_Shift = -1;
 
-		int count_03 = 12;
+		int Row_Width = 12;
 
 		for (int i = 0; i < 13; i++) {
-			for (int j = 0; j < count_03; j++) {
-				Map_Tile_Num [count_01] = new Vector3(x, y, -0.2f);
+			for (int j = 0; j < Row_Width; j++) {
+				Map_Tile_Num [Cell_Num] = new Vector3(x, y, -0.2f);
 				x++;
-				count_01++;
+				Cell_Num++;
 			}
 
-			x = -5.75f + 0.25f*count_02;
-			count_02 *= -1;
-			count_03 += count_02;
+			x = -5.75f + 0.25f*Row_Shift;
+			Row_Shift *= -1;
+			Row_Width += Row_Shift;
 
 			y -= 0.5f;
 		}
