@@ -4,24 +4,24 @@ using UnityEngine;
 public partial class WayPoint_Top_Script : MonoBehaviour
 {
     //이동 방향 
-    Vector3 Move_Tile_Create_Coner(string Temp_Val)
+    Vector3 Move_Tile_Create_Coner(string Corner_Dir)
     {
         //위치벡터 
         Vector3 Corner_Val = Vector3.zero;
         //미리 지정한 값으로 할당한다.
-        if (Temp_Val == "++")
+        if (Corner_Dir == "++")
         {
             Corner_Val = new Vector3(0.05f, 0.05f, 0f);
         }
-        else if (Temp_Val=="+-")
+        else if (Corner_Dir=="+-")
         {
             Corner_Val = new Vector3(0.05f, -0.05f, 0f);
         }
-        else if (Temp_Val == "-+" )
+        else if (Corner_Dir == "-+" )
         {
             Corner_Val = new Vector3(-0.05f, 0.05f, 0f);
         }
-        else if (Temp_Val=="--")
+        else if (Corner_Dir=="--")
         {
             Corner_Val = new Vector3(-0.05f, -0.05f,0f);
         }
