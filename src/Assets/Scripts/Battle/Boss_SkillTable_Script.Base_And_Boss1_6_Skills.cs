@@ -72,11 +72,11 @@ public partial class Boss_SkillTable_Script : MonoBehaviour
         }
     }
 
-    IEnumerator IEnum_Boss1_Skill_1(float Temp_Float, int Temp_Int)
+    IEnumerator IEnum_Boss1_Skill_1(float Temp_Float, int Angle)
     {
         yield return new WaitForSeconds(Temp_Float);
 
-        Skill_Dir_Qua.eulerAngles = new Vector3(0, 0, (Temp_Int + 7));
+        Skill_Dir_Qua.eulerAngles = new Vector3(0, 0, (Angle + 7));
         Skill_Instantiate = Instantiate(Skill_Prefab_Copy, Transform_This_Obj.position + Transform_Boss_Colider.localRotation * Weapon_Position,
                 Transform_This_Obj.rotation * Skill_Dir_Qua) as GameObject;
     }
@@ -412,18 +412,18 @@ public partial class Boss_SkillTable_Script : MonoBehaviour
         }
     }
 
-    void Boss4_Skill_2_Serve(int Temp_Int)
+    void Boss4_Skill_2_Serve(int Tile_Num)
     {
         for (int i = 0; i < 15; i++)
         {
-            StartCoroutine(Ienum_Boss4_Skill_2_Serve_1(Random.Range(0f, 1.2f), Temp_Int));
+            StartCoroutine(Ienum_Boss4_Skill_2_Serve_1(Random.Range(0f, 1.2f), Tile_Num));
         }
     }
 
-    IEnumerator Ienum_Boss4_Skill_2_Serve_1(float Temp_Float, int Temp_Int)
+    IEnumerator Ienum_Boss4_Skill_2_Serve_1(float Temp_Float, int Tile_Num)
     {
         yield return new WaitForSeconds(Temp_Float);
-        Skill_Instantiate = Instantiate(Skill_Prefab[2], Map_Tile.Move_Tile_Num[Temp_Int].transform.position +
+        Skill_Instantiate = Instantiate(Skill_Prefab[2], Map_Tile.Move_Tile_Num[Tile_Num].transform.position +
             new Vector3(Random.Range(-1f, 1.1f), Random.Range(-1f, 1.1f), 0), Quaternion.identity) as GameObject;
     }
 
@@ -447,10 +447,10 @@ public partial class Boss_SkillTable_Script : MonoBehaviour
         {
             Skill_Rate_Time = Time.timeSinceLevelLoad + Skill_Rate_Val;
 
-            int Temp_Int = Random.Range(0, 30);
+            int Angle_Offset = Random.Range(0, 30);
             for (int i = 0; i < 360; i += 30)
             {
-                Skill_Dir_Qua.eulerAngles = new Vector3(0, 0, i + Temp_Int);
+                Skill_Dir_Qua.eulerAngles = new Vector3(0, 0, i + Angle_Offset);
 
                 Skill_Instantiate = Instantiate(Skill_Prefab_Copy, Transform_This_Obj.position + Transform_Boss_Colider.localRotation * Weapon_Position,
                     Transform_This_Obj.rotation * Skill_Dir_Qua) as GameObject;
@@ -548,13 +548,13 @@ public partial class Boss_SkillTable_Script : MonoBehaviour
         }
     }
 
-    IEnumerator IEnum_Boss6_Skill_2(float Temp_Float, int Temp_Int, Vector3 Temp_Vector3)
+    IEnumerator IEnum_Boss6_Skill_2(float Temp_Float, int Angle, Vector3 Temp_Vector3)
     {
         yield return new WaitForSeconds(Temp_Float);
 
         int Random_Skill = Random.Range(1, 5);
 
-        Skill_Dir_Qua.eulerAngles = new Vector3(0, 0, Temp_Int);
+        Skill_Dir_Qua.eulerAngles = new Vector3(0, 0, Angle);
         Skill_Instantiate = Instantiate(Skill_Prefab[Random_Skill], Transform_This_Obj.position + Transform_Boss_Colider.localRotation * Temp_Vector3,
             Transform_This_Obj.rotation * Skill_Dir_Qua) as GameObject;
     }

@@ -33,11 +33,11 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 		}
 	}
 
-	IEnumerator IEnum_Boss12_Skill_1(int Temp_int)
+	IEnumerator IEnum_Boss12_Skill_1(int Cell_Num)
 	{
-		Skill_Instantiate = (GameObject)Instantiate(Skill_Prefab[0], Map_Tile.Map_Tile_Num[Temp_int], Quaternion.identity);
+		Skill_Instantiate = (GameObject)Instantiate(Skill_Prefab[0], Map_Tile.Map_Tile_Num[Cell_Num], Quaternion.identity);
 		yield return new WaitForSeconds(1.29f);
-		Skill_Instantiate = (GameObject)Instantiate(Skill_Prefab[1], Map_Tile.Map_Tile_Num[Temp_int], Quaternion.identity);
+		Skill_Instantiate = (GameObject)Instantiate(Skill_Prefab[1], Map_Tile.Map_Tile_Num[Cell_Num], Quaternion.identity);
 		Skill_Instantiate.transform.FindChild("Boss_Colider").GetComponent<Entire_AutoLook>().Target_Pos = Player_Colider.transform;
 		yield return new WaitForSeconds(1.17f);
 		Skill_Instantiate.transform.FindChild("Boss_Colider").GetComponent<Boss_SkillTable_Script>().Skill_info = false;
@@ -413,10 +413,10 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 		}
 	}
 
-	IEnumerator IEnum_Boss15_Skill_2(float Temp_Float, int Temp_int)
+	IEnumerator IEnum_Boss15_Skill_2(float Temp_Float, int Tile_Num)
 	{
 		yield return new WaitForSeconds(Temp_Float);
-		Skill_Instantiate = (GameObject)Instantiate(Skill_Prefab[1],  Map_Tile.Move_Tile_Num[Temp_int].transform.position, Quaternion.identity);
+		Skill_Instantiate = (GameObject)Instantiate(Skill_Prefab[1],  Map_Tile.Move_Tile_Num[Tile_Num].transform.position, Quaternion.identity);
 
 	}
 	
@@ -514,59 +514,59 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 			Skill_Rate_Time = Time.timeSinceLevelLoad + Skill_Rate_Val;
 
 			int Ran_Val1;
-			int Temp_int = 0;
+			int Tile_Num = 0;
 
 			Ran_Val1 = Random.Range(0, 12);
 			if(Ran_Val1 == 0)
 			{
-				Temp_int = 0;
+				Tile_Num = 0;
 			}
 			else if(Ran_Val1 == 1)
 			{
-				Temp_int = 2;
+				Tile_Num = 2;
 			}
 			else if(Ran_Val1 == 2)
 			{
-				Temp_int = 3;
+				Tile_Num = 3;
 			}
 			else if(Ran_Val1 == 3)
 			{
-				Temp_int = 4;
+				Tile_Num = 4;
 			}
 			else if(Ran_Val1 == 4)
 			{
-				Temp_int = 5;
+				Tile_Num = 5;
 			}
 			else if(Ran_Val1 == 5)
 			{
-				Temp_int = 7;
+				Tile_Num = 7;
 			}
 			else if(Ran_Val1 == 6)
 			{
-				Temp_int = 10;
+				Tile_Num = 10;
 			}
 			else if(Ran_Val1 == 7)
 			{
-				Temp_int = 12;
+				Tile_Num = 12;
 			}
 			else if(Ran_Val1 == 8)
 			{
-				Temp_int = 14;
+				Tile_Num = 14;
 			}
 			else if(Ran_Val1 == 9)
 			{
-				Temp_int = 16;
+				Tile_Num = 16;
 			}
 			else if(Ran_Val1 == 10)
 			{
-				Temp_int = 18;
+				Tile_Num = 18;
 			}
 			else if(Ran_Val1 == 11)
 			{
-				Temp_int = 21;
+				Tile_Num = 21;
 			}
 
-			Skill_Instantiate = (GameObject)Instantiate(Skill_Prefab_Copy, Map_Tile.Move_Tile_Num[Temp_int].transform.position + Weapon_Position, Quaternion.identity);
+			Skill_Instantiate = (GameObject)Instantiate(Skill_Prefab_Copy, Map_Tile.Move_Tile_Num[Tile_Num].transform.position + Weapon_Position, Quaternion.identity);
 		}
 	}
 

@@ -324,13 +324,13 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 		}//if(Skill_Rate_Time < Time.timeSinceLevelLoad) End
 	}//void Boss17_Skill_5() End
 	
-	IEnumerator IEnum_Boss17_Skill_5(float Temp_Float, int Temp_int)
+	IEnumerator IEnum_Boss17_Skill_5(float Temp_Float, int Tile_Num)
 	{
 		yield return new WaitForSeconds(Temp_Float);
 		
-		Skill_Instantiate = Instantiate(Skill_Prefab_Copy, Map_Tile.Move_Tile_Num[Temp_int].transform.position, Quaternion.identity) as GameObject;
+		Skill_Instantiate = Instantiate(Skill_Prefab_Copy, Map_Tile.Move_Tile_Num[Tile_Num].transform.position, Quaternion.identity) as GameObject;
 		
-	}//IEnumerator IEnum_Boss17_Skill_5(float Temp_Float, int Temp_int) End
+	}//IEnumerator IEnum_Boss17_Skill_5(float Temp_Float, int Tile_Num) End
 	#endregion //Boss17 End
 	
 	#region Boss18
@@ -539,14 +539,14 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 		}//if(Skill_Rate_Time < Time.timeSinceLevelLoad) End
 	}//void Boss19_1_Skill_1() End
 	
-	IEnumerator IEnum_Boss19_1_Skill_1(int Temp_int)
+	IEnumerator IEnum_Boss19_1_Skill_1(int Cell_Num)
 	{
 		GameObject Temp_Instantiate = null;
-		Temp_Instantiate = Instantiate(Skill_Prefab[0], Map_Tile.Map_Tile_Num[Temp_int], Quaternion.identity) as GameObject;
+		Temp_Instantiate = Instantiate(Skill_Prefab[0], Map_Tile.Map_Tile_Num[Cell_Num], Quaternion.identity) as GameObject;
 		
 		yield return new WaitForSeconds(1.29f);
 		
-		Temp_Instantiate = Instantiate(Skill_Prefab[1], Map_Tile.Map_Tile_Num[Temp_int], Quaternion.identity) as GameObject;
+		Temp_Instantiate = Instantiate(Skill_Prefab[1], Map_Tile.Map_Tile_Num[Cell_Num], Quaternion.identity) as GameObject;
 		Temp_Instantiate.transform.FindChild("Boss_Colider").GetComponent<Entire_AutoLook>().Target_Pos = Transform_Player_Colider;
 		
 		yield return new WaitForSeconds(1.17f);

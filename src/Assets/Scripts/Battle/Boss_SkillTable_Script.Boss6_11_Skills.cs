@@ -544,9 +544,9 @@ public partial class Boss_SkillTable_Script : MonoBehaviour
 		}
 	}
 
-	private void Boss11_Skill_3_Serve(int Temp_int)
+	private void Boss11_Skill_3_Serve(int Tile_Num)
 	{
-		Skill_Instantiate = Instantiate(Skill_Prefab_Copy, Map_Tile.Move_Tile_Num[Temp_int].transform.position, Quaternion.identity) as GameObject;
+		Skill_Instantiate = Instantiate(Skill_Prefab_Copy, Map_Tile.Move_Tile_Num[Tile_Num].transform.position, Quaternion.identity) as GameObject;
 	}
     
 	private void Boss11_Skill_4()
@@ -593,8 +593,8 @@ public partial class Boss_SkillTable_Script : MonoBehaviour
 		}
 	}
 
-	private void Boss11_Skill_4_Serve(int Temp_int)
+	private void Boss11_Skill_4_Serve(int Tile_Num)
     {
-		Skill_Instantiate = Instantiate(Skill_Prefab_Copy, Map_Tile.Move_Tile_Num[Temp_int].transform.position+Weapon_Position, Quaternion.identity) as GameObject;
+		Skill_Instantiate = Instantiate(Skill_Prefab_Copy, Map_Tile.Move_Tile_Num[Tile_Num].transform.position+Weapon_Position, Quaternion.identity) as GameObject;
 	}
 }
