@@ -9,13 +9,13 @@ public class Profile_Text_Prefab : MonoBehaviour {
 	void Start () {	
 		Transform_Text = GetComponent <Transform> ();
 
-		StartCoroutine(PayRun(1.2f));
+		StartCoroutine(Destroy_After(1.2f));
 	}
 	
 	void Update () {
 		Transform_Text.Translate(Vector3.up * 20.0f * Time.deltaTime);
 	}
-	IEnumerator PayRun(float WaitTime) {
+	IEnumerator Destroy_After(float WaitTime) {
 
 		yield return new WaitForSeconds(WaitTime);
 		Destroy(gameObject);
