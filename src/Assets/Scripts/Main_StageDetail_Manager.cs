@@ -104,11 +104,11 @@ public class Main_StageDetail_Manager : MonoBehaviour {
 			Loading_Text.font = Json_Translation_Script.Return_Font("Dimbo");
 			Main_Manager.Loading_Detail_String = Json_Translation_Script.Translation_Main_Etc(Random.Range(25, 42));		
 			Loading_Text.text =  Main_Manager.Loading_Detail_String;
-			StartCoroutine (Door_Move_Inventory());
+			StartCoroutine (Door_Move_Stage());
 		}
 	}
 	
-	IEnumerator Door_Move_Inventory() {
+	IEnumerator Door_Move_Stage() {
 		yield return new WaitForSeconds(2f);
 		Door_Ani.SetBool("Close_The_Door", true);	
 		audio.PlayOneShot( Door_Close_Sound );
