@@ -34,7 +34,7 @@ public class Shop_Manager : MonoBehaviour {
 	string[] 							Random_Type = new string[3] {"Sword", "Shield",	"Armor"};
 
 	int									Item_CoolTime_30;
-	int									KTCTime_MM_Post, KTCTime_SS_Post;
+	int									Reset_Time_MM, Reset_Time_SS;
 
 	public GameObject					Door_Obj;
 	public Animator						Door_Ani;
@@ -135,11 +135,11 @@ public class Shop_Manager : MonoBehaviour {
 
 		Temp_allSlots = CreatLayOut_Shop(Temp_allSlots, false);
 
-		string Content_Sword = PlayerPrefs.GetString("content_Shop");
-		string[] Split1_Sword = Content_Sword.Split(';');
+		string Content_Shop = PlayerPrefs.GetString("content_Shop");
+		string[] Split1_Shop = Content_Shop.Split(';');
 		
-		for( int i=0; i < Split1_Sword.Length-1; i++ ) {
-			string[] Split2_Shop = Split1_Sword[i].Split('-');
+		for( int i=0; i < Split1_Shop.Length-1; i++ ) {
+			string[] Split2_Shop = Split1_Shop[i].Split('-');
 
 			int Temp_Slot_Num = int.Parse(Split2_Shop[0]);
 			WeaponName Temp_Item_Name = (WeaponName) Enum.Parse(typeof(WeaponName), Split2_Shop[1]);
@@ -189,9 +189,9 @@ public class Shop_Manager : MonoBehaviour {
 
 		if (Temp_allSlots != null)
 		{
-			foreach (GameObject Slot_Num in Temp_allSlots)
+			foreach (GameObject Old_Slot in Temp_allSlots)
 			{
-				Destroy(Slot_Num);
+				Destroy(Old_Slot);
 			}
 		}
 
@@ -625,12 +625,12 @@ public class Shop_Manager : MonoBehaviour {
 
 	void Time_OnLine () { // 타이머
 		
-		KTCTime_MM_Post = Item_CoolTime_30 / 60;
-		KTCTime_SS_Post = Item_CoolTime_30 % 60;
+		Reset_Time_MM = Item_CoolTime_30 / 60;
+		Reset_Time_SS = Item_CoolTime_30 % 60;
 		
 		Item_CoolTime_30--;
 
-		ShopTime_Text.text = "" + KTCTime_MM_Post.ToString("00") + ":" + KTCTime_SS_Post.ToString("00");
+		ShopTime_Text.text = "" + Reset_Time_MM.ToString("00") + ":" + Reset_Time_SS.ToString("00");
 
 		if (Item_CoolTime_30 == 0)
 		{
