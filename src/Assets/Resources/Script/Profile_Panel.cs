@@ -37,8 +37,8 @@ public class Profile_Panel : MonoBehaviour {
 
 
 	private int Flag_CoolTime_10;
-	private int GARRERELTime_MM_Post;
-	private int GARRERELTime_SS_Post;
+	private int Refill_Time_MM;
+	private int Refill_Time_SS;
 
 	public AudioClip Entire_Button_Sound;
 
@@ -533,13 +533,13 @@ public class Profile_Panel : MonoBehaviour {
 				PlayerPrefs.SetInt ("KillBoss2_Activity", PlayerPrefs.GetInt ("KillBoss2_Activity_Max"));
 			}
 
-			int sss_plus = int.Parse (System.DateTime.Now.ToString ("dd")) * 1000000 + int.Parse (System.DateTime.Now.ToString ("HH")) * 10000 + int.Parse (System.DateTime.Now.ToString ("mm")) * 100 + int.Parse (System.DateTime.Now.ToString ("ss")) - FlagTime_Flag_Getvalue;
+			int Since_Flag = int.Parse (System.DateTime.Now.ToString ("dd")) * 1000000 + int.Parse (System.DateTime.Now.ToString ("HH")) * 10000 + int.Parse (System.DateTime.Now.ToString ("mm")) * 100 + int.Parse (System.DateTime.Now.ToString ("ss")) - FlagTime_Flag_Getvalue;
 
-			if(sss_plus + 10000000 >= 240000 && PlayerPrefs.GetInt ("KillBoss2_Activity_Max") > PlayerPrefs.GetInt ("KillBoss2_Activity")){
+			if(Since_Flag + 10000000 >= 240000 && PlayerPrefs.GetInt ("KillBoss2_Activity_Max") > PlayerPrefs.GetInt ("KillBoss2_Activity")){
 				PlayerPrefs.SetInt ("KillBoss2_Activity", PlayerPrefs.GetInt ("KillBoss2_Activity_Max"));
 			}
 
-			if(sss_plus + 10000000 < 0 && PlayerPrefs.GetInt ("KillBoss2_Activity_Max") > PlayerPrefs.GetInt ("KillBoss2_Activity")){
+			if(Since_Flag + 10000000 < 0 && PlayerPrefs.GetInt ("KillBoss2_Activity_Max") > PlayerPrefs.GetInt ("KillBoss2_Activity")){
 				PlayerPrefs.SetInt ("KillBoss2_Activity", PlayerPrefs.GetInt ("KillBoss2_Activity_Max"));
 			}
 
@@ -574,12 +574,12 @@ public class Profile_Panel : MonoBehaviour {
 
 	void Time_OnLine()
 	{
-		GARRERELTime_MM_Post = Flag_CoolTime_10 / 60;
-		GARRERELTime_SS_Post = Flag_CoolTime_10 % 60;
+		Refill_Time_MM = Flag_CoolTime_10 / 60;
+		Refill_Time_SS = Flag_CoolTime_10 % 60;
 
 		Flag_CoolTime_10 -= 1;
 
-		Activity_Time_Text.text = GARRERELTime_MM_Post.ToString("00") + ":" + GARRERELTime_SS_Post.ToString("00");
+		Activity_Time_Text.text = Refill_Time_MM.ToString("00") + ":" + Refill_Time_SS.ToString("00");
 
 		if (Flag_CoolTime_10 == 0){	// 쿨타임이 0이 되면
 			Entire_Activity_Plus(1);
