@@ -53,11 +53,11 @@ public class Main_StageSlot : MonoBehaviour {
 			gameObject.GetComponent<Button>().onClick.AddListener(Stage_Detail_Button);
 			gameObject.GetComponent<Image>().color = hexColor(255,255,255,255);
 		}
-		int Temp_Int = PlayerPrefs.GetInt((Stage_Number-1) + "EasyClear");		
+		int Previous_EasyClear = PlayerPrefs.GetInt((Stage_Number-1) + "EasyClear");		
 
-		if (Temp_Int == 0 && Stage_Number != 1) {
+		if (Previous_EasyClear == 0 && Stage_Number != 1) {
 			gameObject.GetComponent<Image>().color = hexColor(100,100,100,255);
-		} else if (Temp_Int == 1 && Stage_Number != 1) {
+		} else if (Previous_EasyClear == 1 && Stage_Number != 1) {
 			gameObject.GetComponent<Button>().onClick.AddListener(Stage_Detail_Button);
 			gameObject.GetComponent<Image>().color = hexColor(255,255,255,255);
 		}				

@@ -257,7 +257,7 @@ public class Reward_Slot : MonoBehaviour
 
         Hamer_Slot = new List<GameObject>();
 
-        var Temp_Value = 18;
+        var X_Interval_Pos = 18;
 
         for (int i = 0; i < Temp_slots; i++)
         {
@@ -267,7 +267,7 @@ public class Reward_Slot : MonoBehaviour
             Temp_obj.transform.SetParent(Hamer_Point.transform);
             Temp_obj.GetComponent<RectTransform>().localScale = new Vector3(1.2f, 1.2f, 1f);
             RectTransform Temp_RectTransform = Temp_obj.GetComponent<RectTransform>();
-            Temp_RectTransform.localPosition = new Vector3(Temp_Value * i - Temp_Value * Temp_slots / 2 + Temp_Value / 2, 0f);
+            Temp_RectTransform.localPosition = new Vector3(X_Interval_Pos * i - X_Interval_Pos * Temp_slots / 2 + X_Interval_Pos / 2, 0f);
             Hamer_Slot.Add(Temp_obj);
         }
     }

@@ -15,25 +15,25 @@ public class Main_Center_UIBox : MonoBehaviour {
 		int Temp_Sword;
 		int Temp_Shield;
 		int Temp_Armor;
-		int Empty;
+		int Used;
 
 		Temp_Potion = PlayerPrefs.GetInt("KillBoss2_Potion_Number");
 
 		Potion_Text.text = Temp_Potion.ToString();
 
-		Empty = ( ( PlayerPrefs.GetInt("slots_Sword") ) - ( PlayerPrefs.GetInt("emptySlots_Sword") ) );
+		Used = ( ( PlayerPrefs.GetInt("slots_Sword") ) - ( PlayerPrefs.GetInt("emptySlots_Sword") ) );
 		Temp_Sword = PlayerPrefs.GetInt("slots_Sword");
 
-		Sword_Text.text = Empty.ToString() + "/" + Temp_Sword.ToString();
+		Sword_Text.text = Used.ToString() + "/" + Temp_Sword.ToString();
 
-		Empty = ( ( PlayerPrefs.GetInt("slots_Shield")) - ( PlayerPrefs.GetInt("emptySlots_Shield") ) );
+		Used = ( ( PlayerPrefs.GetInt("slots_Shield")) - ( PlayerPrefs.GetInt("emptySlots_Shield") ) );
 		Temp_Shield = PlayerPrefs.GetInt("slots_Shield");
 
-		Shield_Text.text = Empty.ToString() + "/" + Temp_Shield.ToString();
+		Shield_Text.text = Used.ToString() + "/" + Temp_Shield.ToString();
 
-		Empty = ( ( PlayerPrefs.GetInt("slots_Armor")) - ( PlayerPrefs.GetInt("emptySlots_Armor") ) );
+		Used = ( ( PlayerPrefs.GetInt("slots_Armor")) - ( PlayerPrefs.GetInt("emptySlots_Armor") ) );
 		Temp_Armor = PlayerPrefs.GetInt("slots_Armor");
 		
-		Armor_Text.text = Empty.ToString() + "/" + Temp_Armor.ToString();
+		Armor_Text.text = Used.ToString() + "/" + Temp_Armor.ToString();
 	}
 }
