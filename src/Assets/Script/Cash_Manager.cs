@@ -37,25 +37,25 @@ public class Cash_Manager : MonoBehaviour
 	
 	void Start ()
 	{
-		Text Event_Text1 = (Text)Cash_EventButton.transform.GetChild(0).GetComponent<Text>(); 
+		Text Event_Text1 = Cash_EventButton.transform.GetChild(0).GetComponent<Text>(); 
 		Font temp_loadingFont = Json_Translation_Script.Return_Font("Fonth");
 		Loading_Text.font = temp_loadingFont;
         Event_Text1.font = temp_loadingFont;
-        Text temp_text = (Text)Cash_SlotButton[0].transform.GetChild(2).transform.GetChild(0).transform.GetComponent<Text>();
+        Text temp_text = Cash_SlotButton[0].transform.GetChild(2).transform.GetChild(0).transform.GetComponent<Text>();
 		
 		temp_loadingFont = Json_Translation_Script.Return_Font("Fonth");
 		Loading_Text.font = temp_loadingFont;
         temp_text.font = temp_loadingFont;
-        Text temp_text2 = (Text)Cash_SlotButton[1].transform.GetChild(2).transform.GetChild(0).transform.GetComponent<Text>();
+        Text temp_text2 = Cash_SlotButton[1].transform.GetChild(2).transform.GetChild(0).transform.GetComponent<Text>();
 		
 		temp_loadingFont = Json_Translation_Script.Return_Font("Fonth");
 		Loading_Text.font = temp_loadingFont;
         temp_text2.font = temp_loadingFont;
-        Text temp_text3 = (Text)Cash_SlotButton[2].transform.GetChild(2).transform.GetChild(0).transform.GetComponent<Text>();
+        Text temp_text3 = Cash_SlotButton[2].transform.GetChild(2).transform.GetChild(0).transform.GetComponent<Text>();
 		temp_text3.font = Json_Translation_Script.Return_Font("Fonth");
-		Text temp_text4 = (Text)Cash_SlotButton[3].transform.GetChild(2).transform.GetChild(0).transform.GetComponent<Text>();
+		Text temp_text4 = Cash_SlotButton[3].transform.GetChild(2).transform.GetChild(0).transform.GetComponent<Text>();
 		temp_text4.font = Json_Translation_Script.Return_Font("Fonth");
-		Text temp_text5 = (Text)Cash_SlotButton[4].transform.GetChild(2).transform.GetChild(0).transform.GetComponent<Text>();
+		Text temp_text5 = Cash_SlotButton[4].transform.GetChild(2).transform.GetChild(0).transform.GetComponent<Text>();
 		temp_text5.font = Json_Translation_Script.Return_Font("Fonth");
 		
 		Door_Obj.SetActive(true);

@@ -314,13 +314,13 @@ public class Profile_Panel : MonoBehaviour {
 
 		PlayerPrefs.SetInt("KillBoss2_Gold", PlayerPrefs.GetInt("KillBoss2_Gold") + Plus_Gold);
 		Entire_Value_Post ();
-		((Text)Text_Prefab.GetComponent<Text>()).color = hexColor(153f, 203f, 69f, 255f);
-		((Outline)Text_Prefab.GetComponent<Outline>()).effectColor = hexColor(27f, 58f, 9f, 255f);
-		((Text)Text_Prefab.GetComponent<Text>()).text = "+" + Plus_Gold.ToString ();
+		Text_Prefab.GetComponent<Text>().color = hexColor(153f, 203f, 69f, 255f);
+		Text_Prefab.GetComponent<Outline>().effectColor = hexColor(27f, 58f, 9f, 255f);
+		Text_Prefab.GetComponent<Text>().text = "+" + Plus_Gold.ToString ();
 		GameObject Temp_Instance = (GameObject) Instantiate(Text_Prefab);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).SetParent (Gold_Point.transform);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localPosition = new Vector3 (0, 0, 0);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localScale = new Vector3 (1, 1, 1);
+		Temp_Instance.GetComponent<RectTransform>().SetParent (Gold_Point.transform);
+		Temp_Instance.GetComponent<RectTransform>().localPosition = new Vector3 (0, 0, 0);
+		Temp_Instance.GetComponent<RectTransform>().localScale = new Vector3 (1, 1, 1);
 	}
 
 	public void Entire_Gold_Minus(int Minus_Gold)
@@ -329,13 +329,13 @@ public class Profile_Panel : MonoBehaviour {
 
 		PlayerPrefs.SetInt("KillBoss2_Gold", PlayerPrefs.GetInt("KillBoss2_Gold") - Minus_Gold);
 		Entire_Value_Post ();
-		((Text)Text_Prefab.GetComponent<Text>()).color = hexColor(200f, 53f, 53f, 255f);
-		((Outline)Text_Prefab.GetComponent<Outline>()).effectColor = hexColor(45f,  6f,  6f, 255f);
-		((Text)Text_Prefab.GetComponent<Text>()).text = "-" + Minus_Gold.ToString ();
+		Text_Prefab.GetComponent<Text>().color = hexColor(200f, 53f, 53f, 255f);
+		Text_Prefab.GetComponent<Outline>().effectColor = hexColor(45f,  6f,  6f, 255f);
+		Text_Prefab.GetComponent<Text>().text = "-" + Minus_Gold.ToString ();
 		GameObject Temp_Instance = (GameObject) Instantiate(Text_Prefab);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).SetParent (Gold_Point.transform);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localPosition = new Vector3 (0, 0, 0);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localScale = new Vector3 (1, 1, 1);
+		Temp_Instance.GetComponent<RectTransform>().SetParent (Gold_Point.transform);
+		Temp_Instance.GetComponent<RectTransform>().localPosition = new Vector3 (0, 0, 0);
+		Temp_Instance.GetComponent<RectTransform>().localScale = new Vector3 (1, 1, 1);
 	}
 
 	public int Entire_Dia_Return(){
@@ -349,13 +349,13 @@ public class Profile_Panel : MonoBehaviour {
 
 		PlayerPrefs.SetInt("KillBoss2_Dia", PlayerPrefs.GetInt("KillBoss2_Dia") + Plus_Dia);
 		Entire_Value_Post ();
-		((Text)Text_Prefab.GetComponent<Text>()).color = hexColor(153f, 203f, 69f, 255f);
-		((Outline)Text_Prefab.GetComponent<Outline>()).effectColor = hexColor(27f, 58f, 9f, 255f);
-		((Text)Text_Prefab.GetComponent<Text>()).text = "+" + Plus_Dia.ToString ();
+		Text_Prefab.GetComponent<Text>().color = hexColor(153f, 203f, 69f, 255f);
+		Text_Prefab.GetComponent<Outline>().effectColor = hexColor(27f, 58f, 9f, 255f);
+		Text_Prefab.GetComponent<Text>().text = "+" + Plus_Dia.ToString ();
 		GameObject Temp_Instance = (GameObject) Instantiate(Text_Prefab);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).SetParent (Dia_Point.transform);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localPosition = new Vector3 (0, 0, 0);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localScale = new Vector3 (1, 1, 1);
+		Temp_Instance.GetComponent<RectTransform>().SetParent (Dia_Point.transform);
+		Temp_Instance.GetComponent<RectTransform>().localPosition = new Vector3 (0, 0, 0);
+		Temp_Instance.GetComponent<RectTransform>().localScale = new Vector3 (1, 1, 1);
 	}
 
 	public void Entire_Dia_Minus(int Minus_Dia)
@@ -364,13 +364,13 @@ public class Profile_Panel : MonoBehaviour {
 
 		PlayerPrefs.SetInt("KillBoss2_Dia", PlayerPrefs.GetInt("KillBoss2_Dia") - Minus_Dia);
 		Entire_Value_Post ();
-		((Text)Text_Prefab.GetComponent<Text>()).color = hexColor(200f, 53f, 53f, 255f);
-		((Outline)Text_Prefab.GetComponent<Outline>()).effectColor = hexColor(45f, 6f, 6f, 255f);
-		((Text)Text_Prefab.GetComponent<Text>()).text = "-" + Minus_Dia.ToString ();
+		Text_Prefab.GetComponent<Text>().color = hexColor(200f, 53f, 53f, 255f);
+		Text_Prefab.GetComponent<Outline>().effectColor = hexColor(45f, 6f, 6f, 255f);
+		Text_Prefab.GetComponent<Text>().text = "-" + Minus_Dia.ToString ();
 		GameObject Temp_Instance = (GameObject) Instantiate(Text_Prefab);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).SetParent (Dia_Point.transform);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localPosition = new Vector3 (0, 0, 0);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localScale = new Vector3 (1, 1, 1);
+		Temp_Instance.GetComponent<RectTransform>().SetParent (Dia_Point.transform);
+		Temp_Instance.GetComponent<RectTransform>().localPosition = new Vector3 (0, 0, 0);
+		Temp_Instance.GetComponent<RectTransform>().localScale = new Vector3 (1, 1, 1);
 	}
 
 	public int Entire_Star_Return(){
@@ -390,13 +390,13 @@ public class Profile_Panel : MonoBehaviour {
 		PlayerPrefs.SetInt("KillBoss2_TotalStar", PlayerPrefs.GetInt("KillBoss2_TotalStar") + Plus_Star);
 		PlayerPrefs.SetInt("KillBoss2_RemainStar", PlayerPrefs.GetInt("KillBoss2_RemainStar") + Plus_Star);
 		Entire_Value_Post ();
-		((Text)Text_Prefab.GetComponent<Text>()).color = hexColor(153f, 203f, 69f, 255f);
-		((Outline)Text_Prefab.GetComponent<Outline>()).effectColor = hexColor(27f, 58f, 9f, 255f);
-		((Text)Text_Prefab.GetComponent<Text>()).text = "+" + Plus_Star.ToString ();
+		Text_Prefab.GetComponent<Text>().color = hexColor(153f, 203f, 69f, 255f);
+		Text_Prefab.GetComponent<Outline>().effectColor = hexColor(27f, 58f, 9f, 255f);
+		Text_Prefab.GetComponent<Text>().text = "+" + Plus_Star.ToString ();
 		GameObject Temp_Instance = (GameObject) Instantiate(Text_Prefab);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).SetParent (Star_Point.transform);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localPosition = new Vector3 (0, 0, 0);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localScale = new Vector3 (1, 1, 1);
+		Temp_Instance.GetComponent<RectTransform>().SetParent (Star_Point.transform);
+		Temp_Instance.GetComponent<RectTransform>().localPosition = new Vector3 (0, 0, 0);
+		Temp_Instance.GetComponent<RectTransform>().localScale = new Vector3 (1, 1, 1);
 	}
 
 	public void Cacul_EntireStar_Plus(int Temp_Star){
@@ -431,13 +431,13 @@ public class Profile_Panel : MonoBehaviour {
 			Activity_Time_Check ();
 		}
 		Entire_Value_Post ();
-		((Text)Text_Prefab.GetComponent<Text>()).color = hexColor(200f, 53f, 53f, 255f);
-		((Outline)Text_Prefab.GetComponent<Outline>()).effectColor = hexColor(45f, 6f, 6f, 255f);
-		((Text)Text_Prefab.GetComponent<Text>()).text = "-1";
+		Text_Prefab.GetComponent<Text>().color = hexColor(200f, 53f, 53f, 255f);
+		Text_Prefab.GetComponent<Outline>().effectColor = hexColor(45f, 6f, 6f, 255f);
+		Text_Prefab.GetComponent<Text>().text = "-1";
 		GameObject Temp_Instance = (GameObject) Instantiate(Text_Prefab);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).SetParent (Activity_Point.transform);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localPosition = new Vector3 (0, 0, 0);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localScale = new Vector3 (1, 1, 1);
+		Temp_Instance.GetComponent<RectTransform>().SetParent (Activity_Point.transform);
+		Temp_Instance.GetComponent<RectTransform>().localPosition = new Vector3 (0, 0, 0);
+		Temp_Instance.GetComponent<RectTransform>().localScale = new Vector3 (1, 1, 1);
 	}
 
 
@@ -447,13 +447,13 @@ public class Profile_Panel : MonoBehaviour {
 
 		PlayerPrefs.SetInt("KillBoss2_Activity_Cash", PlayerPrefs.GetInt("KillBoss2_Activity_Cash") - 1);
 		Entire_Value_Post ();
-		((Text)Text_Prefab.GetComponent<Text>()).color = hexColor(200f, 53f, 53f, 255f);
-		((Outline)Text_Prefab.GetComponent<Outline>()).effectColor = hexColor(45f, 6f, 6f, 255f);
-		((Text)Text_Prefab.GetComponent<Text>()).text = "-1";
+		Text_Prefab.GetComponent<Text>().color = hexColor(200f, 53f, 53f, 255f);
+		Text_Prefab.GetComponent<Outline>().effectColor = hexColor(45f, 6f, 6f, 255f);
+		Text_Prefab.GetComponent<Text>().text = "-1";
 		GameObject Temp_Instance = (GameObject) Instantiate(Text_Prefab);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).SetParent (Cash_Activity_Point.transform);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localPosition = new Vector3 (0, 0, 0);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localScale = new Vector3 (1, 1, 1);
+		Temp_Instance.GetComponent<RectTransform>().SetParent (Cash_Activity_Point.transform);
+		Temp_Instance.GetComponent<RectTransform>().localPosition = new Vector3 (0, 0, 0);
+		Temp_Instance.GetComponent<RectTransform>().localScale = new Vector3 (1, 1, 1);
 	}
 
 	public void Entire_Activity_Plus(int Plus_Activity)
@@ -466,13 +466,13 @@ public class Profile_Panel : MonoBehaviour {
 			Activity_Time_Text.text = "Max";
 		}
 		Entire_Value_Post ();
-		((Text)Text_Prefab.GetComponent<Text>()).color = hexColor(153f, 203f, 69f, 255f);
-		((Outline)Text_Prefab.GetComponent<Outline>()).effectColor = hexColor(27f, 58f, 9f, 255f);
-		((Text)Text_Prefab.GetComponent<Text>()).text = "+" + Plus_Activity.ToString ();
+		Text_Prefab.GetComponent<Text>().color = hexColor(153f, 203f, 69f, 255f);
+		Text_Prefab.GetComponent<Outline>().effectColor = hexColor(27f, 58f, 9f, 255f);
+		Text_Prefab.GetComponent<Text>().text = "+" + Plus_Activity.ToString ();
 		GameObject Temp_Instance = (GameObject) Instantiate(Text_Prefab);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).SetParent (Activity_Point.transform);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localPosition = new Vector3 (0, 0, 0);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localScale = new Vector3 (1, 1, 1);
+		Temp_Instance.GetComponent<RectTransform>().SetParent (Activity_Point.transform);
+		Temp_Instance.GetComponent<RectTransform>().localPosition = new Vector3 (0, 0, 0);
+		Temp_Instance.GetComponent<RectTransform>().localScale = new Vector3 (1, 1, 1);
 	}
 
 	public void Entire_Activity_Minus(int Minus_Activity)
@@ -483,13 +483,13 @@ public class Profile_Panel : MonoBehaviour {
 			Activity_Time_Check ();
 		}
 		Entire_Value_Post ();
-		((Text)Text_Prefab.GetComponent<Text>()).color = hexColor(200f, 53f, 53f, 255f);
-		((Outline)Text_Prefab.GetComponent<Outline>()).effectColor = hexColor(45f, 6f, 6f, 255f);
-		((Text)Text_Prefab.GetComponent<Text>()).text = "-" + Minus_Activity.ToString ();
+		Text_Prefab.GetComponent<Text>().color = hexColor(200f, 53f, 53f, 255f);
+		Text_Prefab.GetComponent<Outline>().effectColor = hexColor(45f, 6f, 6f, 255f);
+		Text_Prefab.GetComponent<Text>().text = "-" + Minus_Activity.ToString ();
 		GameObject Temp_Instance = (GameObject) Instantiate(Text_Prefab);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).SetParent (Activity_Point.transform);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localPosition = new Vector3 (0, 0, 0);
-		((RectTransform)Temp_Instance.GetComponent<RectTransform>()).localScale = new Vector3 (1, 1, 1);
+		Temp_Instance.GetComponent<RectTransform>().SetParent (Activity_Point.transform);
+		Temp_Instance.GetComponent<RectTransform>().localPosition = new Vector3 (0, 0, 0);
+		Temp_Instance.GetComponent<RectTransform>().localScale = new Vector3 (1, 1, 1);
 	}
 
 

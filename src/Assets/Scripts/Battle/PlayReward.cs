@@ -268,8 +268,8 @@ public class PlayReward : MonoBehaviour {
 
 		if(Main_UnityAds.UnityAds_Effect)
 		{
-			Result_BonusGold_Text.text = "+Bonus " + ((int)((float)Total_RewardGold * 0.5f)).ToString();
-			Total_RewardGold = (int)((float)Total_RewardGold * 1.5f);
+			Result_BonusGold_Text.text = "+Bonus " + ((int)(Total_RewardGold * 0.5f)).ToString();
+			Total_RewardGold = (int)(Total_RewardGold * 1.5f);
 		}
 		else if(!Main_UnityAds.UnityAds_Effect)
 		{
@@ -606,7 +606,7 @@ public class PlayReward : MonoBehaviour {
 				else if(temp_SelectItem.CurrentItem.Etc.ToString() == "Gold")
 				{
 					PlayerPrefs.SetInt("KillBoss2_Gold", 
-					                   PlayerPrefs.GetInt("KillBoss2_Gold") + (int)((float)Max_Gold_Value * 0.01f * Total_RewardGold));
+					                   PlayerPrefs.GetInt("KillBoss2_Gold") + (int)(Max_Gold_Value * 0.01f * Total_RewardGold));
 				}
 				else if(temp_SelectItem.CurrentItem.Etc.ToString() == "Dia")
 				{

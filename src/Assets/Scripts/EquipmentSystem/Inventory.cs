@@ -180,9 +180,9 @@ public class Inventory : MonoBehaviour
 
             int slotnumber = int.Parse(valuearray[0]);
 
-            WeaponName item_Name = (WeaponName)System.Enum.Parse(typeof(WeaponName), valuearray[1].ToString());
-            WeaponType item_Type = (WeaponType)System.Enum.Parse(typeof(WeaponType), valuearray[2].ToString());
-            WeaponGrade item_Grade = (WeaponGrade)System.Enum.Parse(typeof(WeaponGrade), valuearray[3].ToString());
+            WeaponName item_Name = (WeaponName)System.Enum.Parse(typeof(WeaponName), valuearray[1]);
+            WeaponType item_Type = (WeaponType)System.Enum.Parse(typeof(WeaponType), valuearray[2]);
+            WeaponGrade item_Grade = (WeaponGrade)System.Enum.Parse(typeof(WeaponGrade), valuearray[3]);
 
             GameObject tmpItem_Array = null;
 
