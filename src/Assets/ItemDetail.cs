@@ -743,7 +743,6 @@ public class ItemDetail : MonoBehaviour
     // Cs to Unity Color Code
     private Vector4 hexColor(float r, float g, float b, float a)
     {
-        Vector4 Temp_Vector = new Vector4(r / 255f, g / 255f, b / 255f, a / 255f);
-        return Temp_Vector;
+        return new Vector4(r / 255f, g / 255f, b / 255f, a / 255f);
     }
 }

@@ -416,7 +416,6 @@ public class Cash_Manager : MonoBehaviour
 	}
 	Vector4 hexColor(float r, float g, float b, float a)
 	{
-		Vector4 hex_vector4 = new Vector4(((r/255)),((g)/255),((b)/255),((a)/255));
-		return hex_vector4;
+		return new Vector4(r/255, g/255, b/255, a/255);
 	}
 }

@@ -347,7 +347,6 @@ public class Character_Manager : MonoBehaviour {
 	//=======//
 	Vector4 hexColor( float r, float g, float b, float a)
 	{
-		Vector4 hexColor = new Vector4(r/255, g/255, b/255, a/255);
-		return hexColor;
+		return new Vector4(r/255, g/255, b/255, a/255);
 	}
 }

@@ -99,8 +99,7 @@ public class Main_StageSlot : MonoBehaviour {
 
 	private Vector4 hexColor(float r, float g, float b, float a) {
 		
-		Vector4 temp = new Vector4(r / 255.0f, g / 255.0f, b / 255.0f, a / 255.0f);
-		return temp;
+		return new Vector4(r / 255.0f, g / 255.0f, b / 255.0f, a / 255.0f);
 		
 	}	
 }

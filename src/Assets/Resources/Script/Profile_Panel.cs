@@ -620,8 +620,6 @@ public class Profile_Panel : MonoBehaviour {
 
 
 	Vector4 hexColor(float r, float g, float b, float a) {
-		Vector4 color = new Vector4(r/255, g/255, b/255, a/255);
-		
-		return color;
+		return new Vector4(r/255, g/255, b/255, a/255);
 	}
 }

@@ -374,11 +374,10 @@ public class Reward_Slot : MonoBehaviour
     //HexColor 적용하기.
     private Vector4 hexColor(float r, float g, float b, float a)
     {
-        Vector4 Temp_color = new Vector4(r / 255f,
-                                         g / 255f,
-                                         b / 255f,
-                                         a / 255f);
-        return Temp_color;
+        return new Vector4(r / 255f,
+                           g / 255f,
+                           b / 255f,
+                           a / 255f);
     }
 
     public WeaponGrade Grade;

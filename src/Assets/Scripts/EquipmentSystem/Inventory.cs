@@ -670,6 +670,6 @@ public class Inventory : MonoBehaviour
 
     Vector4 hexColor(float r, float g, float b, float a) 
     {
-        Vector4 tmpColor = new Vector4(r / 255, g / 255, b / 255, a / 255); return tmpColor;
+        return new Vector4(r / 255, g / 255, b / 255, a / 255);
     }
 }

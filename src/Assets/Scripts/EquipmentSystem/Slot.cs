@@ -173,8 +173,6 @@ public class Slot : MonoBehaviour {
 
 	private Vector4 hexColor( float r, float g, float b, float a ) { 
 
-		Vector4 Bacha = new Vector4 ( r / 255, g / 255, b / 255, a / 255 );
-		
-		return Bacha;
+		return new Vector4 ( r / 255, g / 255, b / 255, a / 255 );
 	}
 }
