@@ -403,10 +403,7 @@ public class Item : MonoBehaviour
 
     public string Enum_State()
     {
-        string Temp_Grade = string.Empty;
-        Temp_Grade = Name.ToString() + Type.ToString() + Grade.ToString();
-        
-        return Temp_Grade;
+        return Name.ToString() + Type.ToString() + Grade.ToString();
     }
 
     private Profile_Panel Profile_Link()

@@ -304,8 +304,7 @@ public class Profile_Panel : MonoBehaviour {
 
 
 	public int Entire_Gold_Return(){
-		int Temp_Return_Value = PlayerPrefs.GetInt ("KillBoss2_Gold");
-		return Temp_Return_Value;
+		return PlayerPrefs.GetInt ("KillBoss2_Gold");
 	}
 
 	public void Entire_Gold_Plus(int Plus_Gold)
@@ -339,8 +338,7 @@ public class Profile_Panel : MonoBehaviour {
 	}
 
 	public int Entire_Dia_Return(){
-		int Temp_Return_Value = PlayerPrefs.GetInt ("KillBoss2_Dia");
-		return Temp_Return_Value;
+		return PlayerPrefs.GetInt ("KillBoss2_Dia");
 	}
 
 	public void Entire_Dia_Plus(int Plus_Dia)
@@ -374,13 +372,11 @@ public class Profile_Panel : MonoBehaviour {
 	}
 
 	public int Entire_Star_Return(){
-		int Temp_Return_Value = PlayerPrefs.GetInt ("KillBoss2_TotalStar");
-		return Temp_Return_Value;
+		return PlayerPrefs.GetInt ("KillBoss2_TotalStar");
 	}
 
 	public int Remain_Star_Return(){
-		int Temp_Return_Value = PlayerPrefs.GetInt ("KillBoss2_RemainStar");
-		return Temp_Return_Value;
+		return PlayerPrefs.GetInt ("KillBoss2_RemainStar");
 	}
 
 	public void Entire_Star_Plus(int Plus_Star)
@@ -409,8 +405,7 @@ public class Profile_Panel : MonoBehaviour {
 	}					 
 
 	public int Apply_CharacterType_Return(string Temp_Type){
-		int Temp_Return_Value = PlayerPrefs.GetInt ("ChaType" + Temp_Type);
-		return Temp_Return_Value;
+		return PlayerPrefs.GetInt ("ChaType" + Temp_Type);
 	}											
 
 	public void Cacul_CharacterType_Return(string Temp_Type, int Temp_Star){

@@ -105,8 +105,7 @@ public class PlayReward : MonoBehaviour {
 			{
 				PlayerPrefs.SetInt(Stage_Number + PlayManager.Stage_Level + "Clear", 1);
 
-				int temp = PlayerPrefs.GetInt("KillBoss2_ClearStage");
-				if(Stage_Number > temp)
+				if(Stage_Number > PlayerPrefs.GetInt("KillBoss2_ClearStage"))
 				{
 					PlayerPrefs.SetInt("KillBoss2_ClearStage", Stage_Number);
 				}
@@ -151,8 +150,7 @@ public class PlayReward : MonoBehaviour {
 		Record_Value_2 = Player_Hpbar_Script.Damage_Number;
 		Record_Value_3 = PlayEtc_Pot_Com_Ski_Script.Combo_Max;
 		
-		int temp2 = PlayerPrefs.GetInt("KillBoss2_Fight_5");
-		if(PlayEtc_Pot_Com_Ski_Script.Combo_Max > temp2)
+		if(PlayEtc_Pot_Com_Ski_Script.Combo_Max > PlayerPrefs.GetInt("KillBoss2_Fight_5"))
 		{
 			PlayerPrefs.SetInt("KillBoss2_Fight_5", PlayEtc_Pot_Com_Ski_Script.Combo_Max);
 		}

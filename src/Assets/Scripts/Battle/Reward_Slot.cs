@@ -40,9 +40,7 @@ public class Reward_Slot : MonoBehaviour
 
     public void SlotSelect_Button()
     {
-        var Temp_Reward_Chance_Time = Reward_Script.Reward_Chance_Time;
-
-        if (IsEmpty == false && Temp_Reward_Chance_Time > 0)
+        if (IsEmpty == false && Reward_Script.Reward_Chance_Time > 0)
         {
             --Reward_Script.Reward_Chance_Time;
             Reward_Script.Touch_Limit_On();

@@ -172,8 +172,7 @@ public class Inventory : MonoBehaviour
             Temp_allSlots = CreatLayOut_Inven(Inven_Type, Temp_slots, 80, Temp_allSlots, slotPrefab_Serve, Parent_Secondary);
         }
 
-        string content = Temp_Content;
-        string[] ContentArray = content.Split(';');
+        string[] ContentArray = Temp_Content.Split(';');
         for (int i = 0; i < ContentArray.Length - 1; i++)
         {
             string[] valuearray = ContentArray[i].Split('-');

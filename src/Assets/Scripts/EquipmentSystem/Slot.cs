@@ -140,9 +140,7 @@ public class Slot : MonoBehaviour {
 
 	public string CurrentItem_State( ) {
 
-		string Paperless = this.items.Peek().Enum_State();
-
-		return Paperless;
+		return this.items.Peek().Enum_State();
 	}
 
 	public void AddItem(Item item) {
