@@ -147,17 +147,17 @@ public class Inventory : MonoBehaviour
         if (Inven_Type == "Inven_Sword")
         {
             Temp_Content = PlayerPrefs.GetString("content_Sword"); slots_Base = PlayerPrefs.GetInt("slots_Sword");
-            emptySlots_Base = PlayerPrefs.GetInt("emptySlots_Sword"); Temp_allSlots = CreatLayOut_Inven(Inven_Type, slots_Base, 130, Temp_allSlots, slotPrefab_Base, Parent_BaseInven);
+            emptySlots_Base = PlayerPrefs.GetInt("emptySlots_Sword"); Temp_allSlots = CreatLayOut_Inven(Inven_Type, slots_Base, slotSize, Temp_allSlots, slotPrefab_Base, Parent_BaseInven);
         }
         else if (Inven_Type == "Inven_Shield")
         {
             Temp_Content = PlayerPrefs.GetString("content_Shield"); slots_Base = PlayerPrefs.GetInt("slots_Shield");
-            emptySlots_Base = PlayerPrefs.GetInt("emptySlots_Shield"); Temp_allSlots = CreatLayOut_Inven(Inven_Type, slots_Base, 130, Temp_allSlots, slotPrefab_Base, Parent_BaseInven);
+            emptySlots_Base = PlayerPrefs.GetInt("emptySlots_Shield"); Temp_allSlots = CreatLayOut_Inven(Inven_Type, slots_Base, slotSize, Temp_allSlots, slotPrefab_Base, Parent_BaseInven);
         }
         else if (Inven_Type == "Inven_Armor")
         {
             Temp_Content = PlayerPrefs.GetString("content_Armor"); slots_Base = PlayerPrefs.GetInt("slots_Armor");
-            emptySlots_Base = PlayerPrefs.GetInt("emptySlots_Armor"); Temp_allSlots = CreatLayOut_Inven(Inven_Type, slots_Base, 130, Temp_allSlots, slotPrefab_Base, Parent_BaseInven);
+            emptySlots_Base = PlayerPrefs.GetInt("emptySlots_Armor"); Temp_allSlots = CreatLayOut_Inven(Inven_Type, slots_Base, slotSize, Temp_allSlots, slotPrefab_Base, Parent_BaseInven);
         }
         else if (Inven_Type == "Inven_Highrank")
         {
