@@ -143,7 +143,7 @@ public class Achievment_Manager : MonoBehaviour {
 	}
 
 	int SetAchievmentInfo(string Temp_Type, GameObject achievment, string Temp_Achiev_Mark, int Temp_Achiev_Title) {
-		int Temp_Value = 0;
+		int Rank_Value = 0;
 
 		int Achiev_Trophy_Value = 0;
 		int Max_Value = 0;
@@ -1879,28 +1879,28 @@ public class Achievment_Manager : MonoBehaviour {
             }
 
 			if (PlayerPrefs.GetString ("KillBoss2_" + Temp_Achiev_Mark + "_" + Temp_Achiev_Title + "_Clear") == "NotReceive") {
-				Temp_Value = Temp_Value + 1000000000;
+				Rank_Value = Rank_Value + 1000000000;
 			}
 
 			if (Temp_Achiev_Title == 0) {
-				Temp_Value = Temp_Value + 100000000;
+				Rank_Value = Rank_Value + 100000000;
 			}
 
-			Temp_Value = Temp_Value + (int)(Base_Value * One_Distance * 100) * 100000;
-			Temp_Value = Temp_Value + Achiev_Trophy_Value * 10000;
+			Rank_Value = Rank_Value + (int)(Base_Value * One_Distance * 100) * 100000;
+			Rank_Value = Rank_Value + Achiev_Trophy_Value * 10000;
 			
 			if (Temp_Achiev_Mark == "Fight") {
-				Temp_Value = Temp_Value + 40 * 100;
+				Rank_Value = Rank_Value + 40 * 100;
 			} else if (Temp_Achiev_Mark == "Growth") {
-				Temp_Value = Temp_Value + 30 * 100;
+				Rank_Value = Rank_Value + 30 * 100;
 			} else if (Temp_Achiev_Mark == "Living") {
-				Temp_Value = Temp_Value + 20 * 100;
+				Rank_Value = Rank_Value + 20 * 100;
 			} else if (Temp_Achiev_Mark == "Etc") {
-				Temp_Value = Temp_Value + 10 * 100;
+				Rank_Value = Rank_Value + 10 * 100;
 			}
 			
 			if (Achiev_Trophy_Value >= 5) {
-				Temp_Value = Temp_Value - 51000000;
+				Rank_Value = Rank_Value - 51000000;
 			}
 		} else if (Temp_Type == "Check") {
 			if (PlayerPrefs.GetString ("KillBoss2_" + Temp_Achiev_Mark + "_" + Temp_Achiev_Title + "_Clear") == "NotReceive") {
@@ -1912,7 +1912,7 @@ public class Achievment_Manager : MonoBehaviour {
 				NotReceive_bool = true;
 			}	
 		}
-		return Temp_Value;
+		return Rank_Value;
 	}
 
 	public void Receive_Button(GameObject achievment, string Temp_Achiev_Mark, int Reward_Value, int Temp_Achiev_Title) {
