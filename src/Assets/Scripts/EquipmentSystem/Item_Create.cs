@@ -15,7 +15,7 @@ public class Item_Create : MonoBehaviour {
 			Saved_Content = PlayerPrefs.GetString("content_Armor");
 		
 		string New_Content = Saved_Content;
-		string[] Saved_Slots = Saved_Content.Split(';');
+		string[] Saved_Slots = New_Content.Split(';');
 		
 		bool Check = false;
 		New_Content = "";
